@@ -1,0 +1,16 @@
+using System;
+
+namespace BudgetAtHome
+{
+    /// <summary>
+    /// A marker attribute with no data. Only its presence on a property counts.
+    /// </summary>
+    [AttributeUsage(AttributeTargets.Property)]
+    public class FbDeletedFieldAttribute : Attribute
+    {
+        public FbDeletedFieldAttribute() : base()
+        {
+
+        }
+    }
+}

@@ -1,0 +1,567 @@
+using BudgetAtHome.Classes;
+using BudgetAtHome.Enums;
+using BudgetAtHome.Forms;
+using BudgetAtHome.Model;
+using BudgetAtHome.Services;
+using BudgetAtHome.Views;
+using BudgetAtHomeDesktop;
+using BudgetAtHomeDesktop.Common;
+using DevExpress.LookAndFeel;
+using DevExpress.Skins;
+using DevExpress.Utils;
+using DevExpress.XtraBars;
+using DevExpress.XtraEditors;
+using DevExpress.XtraScheduler;
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Data;
+using System.Drawing;
+using System.Linq;
+using System.Resources;
+using System.Windows.Forms;
+using static BudgetAtHomeDesktop.Common.Functions;
+
+namespace BudgetAtHome
+{
+  public partial class FormMain : DevExpress.XtraBars.Ribbon.RibbonForm
+  {
+    private void ShowSearch()
+    {
+      FormSearch formSearch = new FormSearch();
+      formSearch.Location = new Point(Left + 1000, Top + ribbonControlMain.Height);
+      formSearch.Show();
+      // Height is set after Show, so this height is the one the shown form keeps.
+      formSearch.Height = 22;
+    }
+
+    private void ShowJumpToDay()
+    {
+      FormJumpToDay formJumpToDay = new FormJumpToDay();
+      formJumpToDay.SelectedDate = schedulerControl1.Start;
+      if (formJumpToDay.ShowDialog() != DialogResult.OK)
+        return;
+      this.MonthControlsRefresh(formJumpToDay.SelectedDate);
+      formJumpToDay.Close();
+    }
+
+    private void ShowCostRePlanner()
+    {
+      int num = (int) new FormIdoszakiTerv().ShowDialog();
+      // The ktg cache is reloaded whatever the dialog returned, so any replanning shows in the
+      // view.
+      DbCache.Current.ktgList.RefreshList();
+      this.RefreshActualView();
+    }
+
+    public void ShowReportAt(Szemely pSzemely, string pMegjegyzes, DateTime dfrom, DateTime dto)
+    {
+      IdoszakiPzt reportForm = new IdoszakiPzt();
+      reportForm.Init(pSzemely, pMegjegyzes, dfrom, dto);
+      // The preview dialog is modal, so the print tool is disposed only after the user closes it.
+      using (DevExpress.XtraReports.UI.ReportPrintTool reportPrintTool = new DevExpress.XtraReports.UI.ReportPrintTool((DevExpress.XtraReports.IReport) reportForm, false))
+        reportPrintTool.ShowRibbonPreviewDialog();
+    }
+
+    private void ShowPeriodReport()
+    {
+      IdoszakiPenztarJelentes penztarJelentes = new IdoszakiPenztarJelentes();
+      if (penztarJelentes.ShowDialog() != DialogResult.OK)
+        return;
+      this.ShowReportAt(penztarJelentes.Szemely, (string) null, penztarJelentes.DFrom, penztarJelentes.DTo);
+    }
+
+    private void ShowAddSaving()
+    {
+      FormUjMegtakaritas formUjMegtakaritas = new FormUjMegtakaritas();
+      formUjMegtakaritas.InitForm((Szemely) null);
+      int num1 = (int) formUjMegtakaritas.ShowDialog();
+      // Refreshes whatever the dialog result was.
+      this.RefreshActualView();
+    }
+
+    private void SwitchLanguage(string language)
+    {
+      try
+      {
+        // The setting is stored before the message appears, and the culture changes only after the
+        // message, so the message uses the old language.
+        DataModule.Current.Settings.Language = language;
+        BudgetAtHome.Classes.Localization current = BudgetAtHome.Classes.Localization.Current;
+        int num = (int) XtraMessageBox.Show(current.Get("$$ConfirmLanguageSwitch"), "BudgetAtHome");
+        BudgetAtHome.Classes.Localization.Current.CurrentCulture = language;
+      }
+      catch (Exception ex)
+      {
+        BudgetAtHome.Classes.Localization current = BudgetAtHome.Classes.Localization.Current;
+        int num = (int) XtraMessageBox.Show(current.Get("$$ErrorChangingLanguage") + "\n" + ex.Message, "BudgetAtHome");
+      }
+    }
+
+    private void UpdateUIControls(Control baseControl)
+    {
+      // Null means start from the whole form. Child controls are handled before their parent.
+      if (baseControl == null)
+        baseControl = (Control) this;
+      foreach (Control control in baseControl.Controls)
+      {
+        if (control.Controls.Count > 0)
+          this.UpdateUIControls(control);
+        // The length check keeps Substring(0, 2) from throwing on one-letter or empty texts. A
+        // text is localized only when its first two characters equal the delimiter.
+        if (control.Text.Length > 1 && control.Text.Substring(0, 2) == BudgetAtHome.Classes.Localization.Current.Delimiter)
+          control.Text = BudgetAtHome.Classes.Localization.Current.Get(control.Text);
+      }
+    }
+
+    private static void ShowAllMoney()
+    {
+      FormAllMoney formAllMoney = new FormAllMoney();
+      formAllMoney.InitForm();
+      int num2 = (int) formAllMoney.ShowDialog();
+      formAllMoney.Close();
+    }
+
+    private void ShowSyncMessageLabel()
+    {
+    }
+
+    private void HideSyncLabels()
+    {
+    }
+
+    public void FirstInit(int pUserId)
+    {
+      DevExpress.XtraBars.Helpers.SkinHelper.InitSkinGallery(this.ribbonGBItem, true);
+      this.LoggedUserId = pUserId;
+      this.buttonItemList = new List<BarButtonItem>();
+      this.ribbonControlMain.SelectedPage = this.ribbonPGMain;
+      this.ActionEnableItems();
+      // Hides every person first. The button list is still empty, so RefreshSzemelyekVisible
+      // leaves only the logged-in user visible.
+      foreach (Szemely szemely in (IEnumerable<Szemely>) DbCache.Current.szemelyList)
+        szemely.Lathato = false;
+      this.RefreshSzemelyekVisible();
+      this.ViewAllMode = false;
+      // Loads data from twelve months before today to twelve months after.
+      DbCache.Current.RefreshAllDataList(DateTime.Today.AddMonths(-12), DateTime.Today.AddMonths(12), 0);
+      // Indices are recomputed on every 20th start, when the counter is 20, 40 and so on.
+      if (DataModule.Current.IncStartCounter() % 20 == 0)
+        DataModule.Current.RecomputeIndices();
+      DataModule.Current.UpdateAutomatikusanTeljesitettTetelek();
+      this.InitUserButtons();
+      this.RefreshActualViewControl();
+    }
+
+    private void RefreshActualViewControl()
+    {
+      UCAlap view = ViewContainer.Get(this.actualView);
+      if (view == null)
+        return;
+      switch (this.actualView)
+      {
+        case BudgetViewType.vtYear:
+          this.barBIEvesNezet.Down = true;
+          break;
+        case BudgetViewType.vtHistoric:
+          this.barBITortenetiNezet.Down = true;
+          break;
+        case BudgetViewType.vtDiagram:
+          this.barBIChart.Down = true;
+          break;
+        case BudgetViewType.vtDetail:
+          this.barBIDetailView.Down = true;
+          break;
+        case BudgetViewType.vtYearDetail:
+          this.biYearDetailView.Down = true;
+          break;
+        case BudgetViewType.vt3Month:
+          this.barBI3MonthView.Down = true;
+          break;
+        case BudgetViewType.vt1Month:
+          this.barBI1MonthView.Down = true;
+          break;
+      }
+      // forced makes ShowView run even when actualView already equals this view.
+      this.ShowView(view, this.actualView, true);
+    }
+
+    public void ShowView(UCAlap view, BudgetViewType pViewType, bool forced)
+    {
+      if (view == null || this.actualView == pViewType && !forced)
+        return;
+      BudgetAtHome.Classes.Localization current = BudgetAtHome.Classes.Localization.Current;
+      this.actualView = pViewType;
+      // FormMode stays at code while the view is switched and goes back to user at the end.
+      this.FormMode = BudgetAtHomeDesktop.Enums.FormMode.code;
+      this.RangeControlVisible = view.RangeControlVisible;
+      this.ViewCaptionVisible = !this.RangeControlVisible;
+      DateTime date1;
+      DateTime date2;
+      // A month view saves the previously shown range only when it is entered from another view,
+      // so switching between month views keeps the range that was shown before the first one.
+      if (pViewType == BudgetViewType.vt1Month)
+      {
+        if (this.previousView != BudgetViewType.vt1Month)
+        {
+          this.prevd1 = Functions.GetHonapEleje(this.schedulerControl1.Start);
+          DateTime date3 = this.schedulerControl1.Start.AddDays((double) (this.schedulerControl1.DayView.DayCount - 1));
+          this.prevd2 = Functions.GetHonapVege(date3);
+        }
+        // The one-month view always opens on today's month, not on the month the scheduler was
+        // showing.
+        date1 = Functions.GetHonapEleje(DateTime.Today);
+        date2 = Functions.GetHonapVege(DateTime.Today);
+        view.MainDFrom = date1;
+        view.MainDTo = date2;
+        this.schedulerControl1.Start = view.MainDFrom;
+        this.schedulerControl1.DayView.DayCount = Functions.DaysBetween(date1, date2) + 1;
+      }
+      else if (pViewType == BudgetViewType.vt3Month)
+      {
+        if (this.previousView != BudgetViewType.vt3Month)
+        {
+          this.prevd1 = Functions.GetHonapEleje(this.schedulerControl1.Start);
+          DateTime date3 = this.schedulerControl1.Start.AddDays((double) (this.schedulerControl1.DayView.DayCount - 1));
+          this.prevd2 = Functions.GetHonapVege(date3);
+        }
+        // Runs from the month before today's month to the end of the month after it; a day in May
+        // gives April 1 to June 30.
+        date1 = Functions.GetHonapEleje(DateTime.Today).AddMonths(-1);
+        date2 = Functions.GetHonapVege(date1.AddMonths(2));
+        view.MainDFrom = date1;
+        view.MainDTo = date2;
+        this.schedulerControl1.Start = view.MainDFrom;
+        this.schedulerControl1.DayView.DayCount = Functions.DaysBetween(date1, date2) + 1;
+      }
+      else if (pViewType == BudgetViewType.vtYearDetail)
+      {
+        date1 = Functions.GetEvEleje(DateTime.Now);
+        date2 = Functions.GetEvVege(DateTime.Now);
+        view.MainDFrom = date1;
+        view.MainDTo = date2;
+        this.schedulerControl1.Start = view.MainDFrom;
+        this.schedulerControl1.DayView.DayCount = Functions.DaysBetween(date1, date2) + 1;
+      }
+      else if (pViewType != BudgetViewType.vtClocks)
+      {
+        // Coming back from a month view restores the saved range, widened to whole months.
+        if (this.previousView == BudgetViewType.vt3Month || this.previousView == BudgetViewType.vt1Month)
+        {
+          if (this.prevd1 > DateTime.MinValue)
+          {
+            DateTime honapEleje = Functions.GetHonapEleje(this.prevd1);
+            DateTime honapVege = Functions.GetHonapVege(this.prevd2);
+            view.MainDFrom = honapEleje;
+            view.MainDTo = honapVege;
+            this.schedulerControl1.Start = this.prevd1;
+            this.schedulerControl1.DayView.DayCount = Functions.DaysBetween(honapEleje, honapVege) + 1;
+          }
+          else
+          {
+            DateTime honapEleje = Functions.GetHonapEleje(DateTime.Today);
+            DateTime honapVege = Functions.GetHonapVege(this.schedulerControl1.Start.AddMonths(6));
+            view.MainDFrom = honapEleje;
+            view.MainDTo = honapVege;
+            this.schedulerControl1.Start = this.prevd1;
+            this.schedulerControl1.DayView.DayCount = Functions.DaysBetween(honapEleje, honapVege) + 1;
+          }
+        }
+        else
+        {
+          // Default range is the current month plus six more; a day in May gives May 1 to November
+          // 30.
+          view.MainDFrom = Functions.GetHonapEleje(DateTime.Today);
+          view.MainDTo = Functions.GetHonapVege(view.MainDFrom.AddMonths(6));
+          this.schedulerControl1.Start = view.MainDFrom;
+          this.schedulerControl1.DayView.DayCount = Functions.DaysBetween(view.MainDFrom, view.MainDTo) + 1;
+        }
+      }
+      // Reloads scheduler data only after Start and DayCount hold the new range.
+      this.schedulerControl1.RefreshData();
+      if (pViewType == BudgetViewType.vt1Month)
+        this.ViewCaption = string.Format(current.Get("$$OneMonthViewCaption"), (object) view.MainDFrom.ToString("yyyy. MMMM"));
+      if (pViewType == BudgetViewType.vt3Month)
+        this.ViewCaption = string.Format(current.Get("$$ThreeMonthViewCaption"), (object) view.MainDFrom.ToString("MMM"), (object) view.MainDTo.ToString("MMM"));
+      if (pViewType == BudgetViewType.vtMegtakaritas)
+        Current.ViewCaption = current.Get("$$Savings");
+      if (pViewType == BudgetViewType.vtMikorVettuk)
+        Current.ViewCaption = current.Get("$$BuyWhen");
+      // The first show parents, docks and initializes the view; after that it is only brought
+      // forward and refreshed.
+      if (!view.IsInitialized)
+      {
+        view.Parent = (Control) this.panelControlView;
+        view.Dock = DockStyle.Fill;
+        view.InitForm();
+        view.Show();
+      }
+      else
+      {
+        view.Visible = true;
+        view.BringToFront();
+        this.RefreshActualView();
+      }
+      this.HideAllGridsExcept(this.actualView);
+      this.ActionEnableItems();
+      if (pViewType == BudgetViewType.vtPivot)
+        (view as UCPivotView).ShowFieldsCustomization();
+      // Updated last, so the branches above compare against the view being left.
+      this.previousView = pViewType;
+      this.FormMode = BudgetAtHomeDesktop.Enums.FormMode.user;
+    }
+
+    private void SetRangeControlMinimumMaximum()
+    {
+      DateTime direkSQLObject = DataModule.Current.GetSingleDateValue("SELECT MIN(VALOSDATUM) AS MINDATUM FROM VKTG;", "MINDATUM");
+      // An empty VKTG falls back to today.
+      if (direkSQLObject <= DateTime.MinValue)
+        direkSQLObject = DateTime.Today;
+      // The range runs from the month before the earliest date to four years after January 1 of
+      // the current year.
+      this.schedulerControl1.OptionsRangeControl.RangeMinimum = Functions.GetHonapEleje(direkSQLObject).AddMonths(-1);
+      this.schedulerControl1.OptionsRangeControl.RangeMaximum = Functions.GetEvEleje(DateTime.Today).AddYears(4);
+    }
+
+    private void MonthControlsRefresh(DateTime date)
+    {
+      DateTime elejedatum = Functions.GetHonapEleje(date);
+      // Starts MonthDelta months before the month of the chosen date.
+      DateTime dateTime = elejedatum.AddMonths(DataModule.Current.Settings.MonthDelta * -1);
+      DateTime honapEleje = Functions.GetHonapEleje(dateTime);
+      this.schedulerControl1.Start = honapEleje;
+      this.schedulerControl1.DayView.DayCount = Functions.GetFelEvesNapokSzama(date);
+      // Start is assigned again after DayCount, so the first visible day ends up as honapEleje
+      // whatever the DayCount change did.
+      this.schedulerControl1.Start = honapEleje;
+    }
+
+    public void RefreshActualView()
+    {
+      this.ActualVisibleView?.RefreshView();
+      this.ActionEnableItems();
+    }
+
+    public void ActionEnableItems()
+    {
+      bool flag1 = ViewContainer.InSet1(this.actualView);
+      bool flag2 = ViewContainer.InSet2(this.actualView);
+      this.barBIUtemSzerk.Enabled = flag1;
+      this.barBIDeleteRow.Enabled = flag1;
+      this.barBITeljesites.Enabled = flag2;
+      this.barBIEditKtg.Enabled = flag2;
+      this.barBIDeleteKtg.Enabled = flag2;
+      this.barBIUjTervKtg.Enabled = flag2;
+      this.barBIUjEsetiKtg.Enabled = flag2;
+      this.barBIUjTervBevetel.Enabled = flag2;
+      this.barBIUjEsetiBevetel.Enabled = flag2;
+      this.barBIEgyenlegRogz.Enabled = flag2;
+      // Jump-to-day is turned off only in the three-month view.
+      this.biJumpToDay.Enabled = this.actualView != BudgetViewType.vt3Month;
+      this.biEgyeb.Down = this.actualView != BudgetViewType.vt1Month && this.actualView != BudgetViewType.vt3Month && (this.actualView != BudgetViewType.vtMonth && this.actualView != BudgetViewType.vtUnknown);
+      if (DbCache.Current.operationList.Count == 0)
+      {
+        this.barBIUndo.Enabled = false;
+      }
+      else
+      {
+        this.barBIUndo.Enabled = true;
+        // The undo button carries the Id of the first operation in the list. An empty list
+        // disables undo.
+        this.barBIUndo.Tag = (object) Convert.ToInt32(DbCache.Current.operationList[0].Id);
+      }
+    }
+
+    private void HideAllGridsExcept(BudgetViewType pActual)
+    {
+      foreach (Control control in this.panelControlView.Controls)
+      {
+        // Only UCAlap children are hidden; other controls in the panel keep their visibility.
+        if (control is UCAlap && (control as UCAlap).BdgtViewType != pActual)
+          control.Visible = false;
+      }
+    }
+
+    private void SetLoggedUserId(int userId)
+    {
+      this.Text = Application.ProductName;
+      this.FLoggedUserId = userId;
+      Szemely personById = DbCache.Current.szemelyList.GetSzemelyObjectById(this.FLoggedUserId);
+      if (personById == null)
+        return;
+      // The title falls back to the product name alone when the user id matches no person.
+      this.Text = string.Format("{0} : {1}", (object) Application.ProductName, (object) personById.Nev);
+      this.barBILogin.Caption = string.Format(BudgetAtHome.Classes.Localization.Current.Get("$$Loggedin"), (object) personById.Nev);
+    }
+
+    public void ShowWaitForm()
+    {
+      // The visibility checks let these methods be called repeatedly, and in any order, without a
+      // second wait form or a close call when none is shown.
+      if (this.splashScreenManager.IsSplashFormVisible)
+        return;
+      this.splashScreenManager.ShowWaitForm();
+    }
+
+    public void HideWaitForm()
+    {
+      if (!this.splashScreenManager.IsSplashFormVisible)
+        return;
+      this.splashScreenManager.CloseWaitForm();
+    }
+
+    public void ChangeWaitFormCaption(string pCaption)
+    {
+      if (!this.splashScreenManager.IsSplashFormVisible)
+        return;
+      this.splashScreenManager.SetWaitFormDescription(pCaption);
+    }
+
+    public void RefreshSzemelyekVisible()
+    {
+      foreach (Szemely szemely in (IEnumerable<Szemely>) DbCache.Current.szemelyList)
+      {
+        // The logged-in user is always visible. Others are visible only when a pressed button's
+        // Tag equals their Id.
+        if (szemely.Id == this.LoggedUserId)
+          szemely.Lathato = true;
+        else
+          szemely.Lathato = this.IsSzemelyChecked(szemely.Id);
+      }
+    }
+
+    public void InitUserButtons()
+    {
+      this.ribbonPGUser.ItemLinks.Clear();
+      this.ribbonPGUser.ItemLinks.Add((BarItem) this.barBILogin);
+      this.buttonItemList.Clear();
+      // With one person or none, only the login button is shown.
+      if (DbCache.Current.szemelyList.Count <= 1)
+        return;
+      BarButtonItem barButtonItem1 = new BarButtonItem(this.ribbonControlMain.Manager, BudgetAtHome.Classes.Localization.Current.Get("$$ShowAll"));
+      // Tag -1 marks the show-all button; IsSzemelyChecked compares Tags with person ids.
+      barButtonItem1.Tag = (object) -1;
+      barButtonItem1.LargeGlyph = (Image) Resources.to_do_list_cheked_all;
+      barButtonItem1.Down = false;
+      barButtonItem1.ButtonStyle = BarButtonStyle.Check;
+      barButtonItem1.ItemClick += new ItemClickEventHandler(this.itemShowAll_ItemClick);
+      this.ribbonPGUser.ItemLinks.Add((BarItem) barButtonItem1);
+      this.buttonItemList.Add(barButtonItem1);
+    }
+
+    private bool IsSzemelyChecked(int pSzemelyId)
+    {
+      // Before FirstInit creates the list, no person counts as checked.
+      if (this.buttonItemList == null)
+        return false;
+      return this.buttonItemList.Any<BarButtonItem>((Func<BarButtonItem, bool>) (b => b.Down && Convert.ToInt32(b.Tag) == pSzemelyId));
+    }
+
+    public void FillGalleryGroup(ResourceManager pRm, DevExpress.XtraBars.Ribbon.GalleryItemGroup pGIG, string pSearchText)
+    {
+      pGIG.Items.Clear();
+      foreach (DataRow row in (InternalDataCollectionBase) DataModule.Current.dtKepIndex.Rows)
+      {
+        // Rows with a nonzero KI_TOROLT are left out.
+        if (ValueFunctions.GetValueShort(row, "KI_TOROLT") == (short) 0)
+        {
+          string str = ValueFunctions.GetValue(row, "KI_MEGNEVEZES");
+          // An empty search lists every row. Otherwise the name match is a case-insensitive
+          // substring test.
+          if (pSearchText == string.Empty || pSearchText != string.Empty && str.ToUpper().Contains(pSearchText.ToUpper()))
+            pGIG.Items.Add(new DevExpress.XtraBars.Ribbon.GalleryItem((Image) pRm.GetObject(row["KI_RESOURCENAME"]?.ToString() + "_big"), (Image) null, str, string.Empty, -1, -1, (object) ValueFunctions.GetValueInt(row, "KI_ID"), string.Empty, true, false));
+        }
+      }
+    }
+
+    public void FillGalleryGroupAllResouce(ResourceManager pRm, DevExpress.XtraBars.Ribbon.GalleryItemGroup pGIG)
+    {
+      pGIG.Items.Clear();
+      // Each item's value is its index in cCategoryResources, not a database id.
+      for (int index = 0; index < Const.cCategoryResources.Length; ++index)
+        pGIG.Items.Add(new DevExpress.XtraBars.Ribbon.GalleryItem((Image) pRm.GetObject(Const.cCategoryResources[index] + "_big"), (Image) null, string.Empty, string.Empty, -1, -1, (object) index, string.Empty, true, false));
+    }
+
+    public void InitSzemelyLookup(LookUpEdit pEdit)
+    {
+      pEdit.Properties.DataSource = (object) DbCache.Current.bszlaList;
+      pEdit.Properties.DisplayMember = "OsszefuzottNev";
+      pEdit.Properties.ValueMember = "Id";
+      // Enough rows to show every entry without scrolling.
+      pEdit.Properties.DropDownRows = DbCache.Current.bszlaList.Count;
+      // A single entry is preselected and made read-only.
+      if (DbCache.Current.bszlaList.Count != 1)
+        return;
+      pEdit.EditValue = (object) DbCache.Current.bszlaList[0].Id;
+      pEdit.Properties.ReadOnly = true;
+      pEdit.BackColor = Color.Gainsboro;
+    }
+
+    public void InitSzemelyLookupUtolsoKivalasztott(LookUpEdit pEdit)
+    {
+      Settings settings = DataModule.Current.Settings;
+      // The saved choice is restored only when there is a real choice and the id is still in the
+      // list.
+      if (DbCache.Current.bszlaList.Count <= 1 || settings.UtolsoKivalasztottSzemely <= 0 || !DbCache.Current.bszlaList.Exists((Predicate<BSzla>) (b => b.Id == settings.UtolsoKivalasztottSzemely)))
+        return;
+      pEdit.EditValue = (object) settings.UtolsoKivalasztottSzemely;
+    }
+
+    public void UpdateUtolsoKivalasztottSzemely(LookUpEdit pEdit)
+    {
+      if (DbCache.Current.bszlaList.Count <= 1 || pEdit.EditValue == null)
+        return;
+      // The cast needs EditValue to hold a boxed int. With a single entry nothing is saved.
+      DataModule.Current.Settings.UtolsoKivalasztottSzemely = (int) pEdit.EditValue;
+    }
+
+    public void DisableSkins()
+    {
+      SkinManager.DisableFormSkins();
+      this.lookAndFeelMain.LookAndFeel.UseDefaultLookAndFeel = false;
+      this.lookAndFeelMain.LookAndFeel.Style = LookAndFeelStyle.Style3D;
+      this.lookAndFeelMain.LookAndFeel.UseWindowsXPTheme = false;
+      this.AllowFormGlass = DefaultBoolean.False;
+      this.ribbonPGTheme.Visible = false;
+    }
+
+    public void EnableSkins()
+    {
+      SkinManager.EnableFormSkins();
+      this.lookAndFeelMain.LookAndFeel.UseDefaultLookAndFeel = true;
+      this.lookAndFeelMain.LookAndFeel.Style = LookAndFeelStyle.Skin;
+      this.lookAndFeelMain.LookAndFeel.UseWindowsXPTheme = false;
+      this.AllowFormGlass = DefaultBoolean.True;
+      this.ribbonPGTheme.Visible = true;
+      // Re-applies the stored skin once skinning is back on.
+      DevExpress.LookAndFeel.UserLookAndFeel.Default.SetSkinStyle(DataModule.Current.Settings.Skin);
+    }
+
+    public void Search(string searchText)
+    {
+      // The previous view is remembered only when leaving a non-historic view, so repeated
+      // searches keep the view from before the first search.
+      if (this.ActualView != BudgetViewType.vtHistoric)
+      {
+        this.ViewBeforeSearch = this.ActualView;
+        this.SwitchToView(BudgetViewType.vtHistoric);
+      }
+      UCHistoricTree2.Current.Search(searchText);
+    }
+
+    public void SearchFinish()
+    {
+      // vtUnknown means no view is remembered to return to.
+      if (this.ViewBeforeSearch == BudgetViewType.vtUnknown)
+        return;
+      this.SwitchToView(this.ViewBeforeSearch);
+    }
+
+    protected override void Dispose(bool disposing)
+    {
+      if (disposing && this.components != null)
+        this.components.Dispose();
+      base.Dispose(disposing);
+    }
+  }
+}
