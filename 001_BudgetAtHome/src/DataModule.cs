@@ -17,6 +17,10 @@ namespace BudgetAtHome
 
     public class DataModule
     {
+        /// <summary>
+        /// The statements, for the callers that write DataModule.Sql.X.
+        /// </summary>
+        public class Sql : DataModuleSql { }
         public FbConnection dbConn { get; private set; }
         public static DataModule Current { get; private set; }
         private Settings _settings;

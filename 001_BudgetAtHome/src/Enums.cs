@@ -40,6 +40,9 @@ namespace BudgetAtHome
         vtUnknown = 8,
         vtDetailGrouped = 9,
         vtYearDetail = 10,
+        vt1Month = 11,
+        vtPivot = 12,
+        vtMonth = vt1Month,
     }
 }
 
@@ -87,7 +90,8 @@ namespace BudgetAtHome.Classes
         Value = 1,
         Gongyolt = 2,
         Comment = 3,
-        Difference = 4
+        Difference = 4,
+        Date = 5
     }
 
     /// <summary>

@@ -1,5 +1,4 @@
 using BudgetAtHome.Classes;
-using BudgetAtHome.Enums;
 using BudgetAtHome.Forms;
 using BudgetAtHome.Model;
 using BudgetAtHome.Services;
@@ -74,7 +73,7 @@ namespace BudgetAtHome
     private void ShowAddSaving()
     {
       FormUjMegtakaritas formUjMegtakaritas = new FormUjMegtakaritas();
-      formUjMegtakaritas.InitForm((Szemely) null);
+      formUjMegtakaritas.InitForm((BudgetAtHome.FbModel.Megtakaritas) null);
       int num1 = (int) formUjMegtakaritas.ShowDialog();
       // Refreshes whatever the dialog result was.
       this.RefreshActualView();
@@ -562,6 +561,446 @@ namespace BudgetAtHome
       if (disposing && this.components != null)
         this.components.Dispose();
       base.Dispose(disposing);
+    }
+
+    public static FormMain Current { get; private set; }
+
+    private int FLoggedUserId;
+    private bool FRangeControlVisible;
+    private BudgetViewType actualView;
+    private BudgetViewType previousView;
+    private DateTime prevd1;
+    private DateTime prevd2;
+    private List<BarButtonItem> buttonItemList;
+
+    /// <summary>
+    /// Runs before login (Program.InitiateComplexForms). The data cache is created here because
+    /// FirstInit and the views read the persons from it.
+    /// </summary>
+    public FormMain()
+    {
+      Current = this;
+      this.InitializeComponent();
+      this.UpdateRibbonTexts();
+      this.UpdateUIControls(null);
+      // FirstInit shows the stored view. RefreshActualViewControl takes it from ViewContainer,
+      // which has no one-month or pivot view, so those start as the three-month view.
+      this.actualView = DataModule.Current.Settings.View;
+      if (this.actualView == BudgetViewType.vt1Month || this.actualView == BudgetViewType.vtPivot)
+        this.actualView = BudgetViewType.vt3Month;
+      new DbCache();
+      DbCache.Current.FirstInit();
+    }
+
+    public int LoggedUserId
+    {
+      get { return this.FLoggedUserId; }
+      set { this.SetLoggedUserId(value); }
+    }
+
+    public bool ViewAllMode { get; set; }
+
+    public BudgetViewType ActualView => this.actualView;
+
+    public BudgetViewType ViewBeforeSearch { get; set; } = BudgetViewType.vtUnknown;
+
+    /// <summary>
+    /// The view of actualView among the views already placed in the panel; null before the first
+    /// show.
+    /// </summary>
+    public UCAlap ActualVisibleView => this.panelControlView.Controls.OfType<UCAlap>().FirstOrDefault(v => v.BdgtViewType == this.actualView);
+
+    /// <summary>
+    /// code while ShowView sets the range, so the range-changed handler leaves the view alone.
+    /// </summary>
+    public BudgetAtHomeDesktop.Enums.FormMode FormMode { get; set; }
+
+    public bool RangeControlVisible
+    {
+      get { return this.FRangeControlVisible; }
+      set { this.FRangeControlVisible = this.schedulerControl1.Visible = value; }
+    }
+
+    public bool ViewCaptionVisible
+    {
+      get { return this.lViewCaption.Visible; }
+      set { this.lViewCaption.Visible = value; }
+    }
+
+    public string ViewCaption
+    {
+      get { return this.lViewCaption.Text; }
+      set { this.lViewCaption.Text = value; }
+    }
+
+    public DateTime SchedulerStart => this.schedulerControl1.Start;
+
+    public DateTime SchedulerEnd => this.schedulerControl1.Start.AddDays((double) (this.schedulerControl1.DayView.DayCount - 1));
+
+    /// <summary>
+    /// Set before Close when the logged-in user deleted himself; closing then saves nothing.
+    /// </summary>
+    public bool Aborting { get; set; }
+
+    public void SwitchToView(BudgetViewType pViewType)
+    {
+      UCAlap view = FormMain.GetView(pViewType);
+      if (view == null)
+        return;
+      // Only the button of the shown view stays pressed.
+      this.barBIEvesNezet.Down = pViewType == BudgetViewType.vtYear;
+      this.barBITortenetiNezet.Down = pViewType == BudgetViewType.vtHistoric;
+      this.barBIChart.Down = pViewType == BudgetViewType.vtDiagram;
+      this.barBIDetailView.Down = pViewType == BudgetViewType.vtDetail;
+      this.biYearDetailView.Down = pViewType == BudgetViewType.vtYearDetail;
+      this.barBI3MonthView.Down = pViewType == BudgetViewType.vt3Month;
+      this.barBI1MonthView.Down = pViewType == BudgetViewType.vt1Month;
+      this.biPivotView.Down = pViewType == BudgetViewType.vtPivot;
+      this.biMegtakaritasView.Down = pViewType == BudgetViewType.vtMegtakaritas;
+      this.biOraAllasView.Down = pViewType == BudgetViewType.vtClocks;
+      this.biMikorVettukView.Down = pViewType == BudgetViewType.vtMikorVettuk;
+      // ShowView sets a caption only for the views that have one.
+      this.ViewCaption = string.Empty;
+      this.ShowView(view, pViewType, false);
+    }
+
+    /// <summary>
+    /// ViewContainer, plus the one-month and pivot views it does not hold.
+    /// </summary>
+    private static UCAlap GetView(BudgetViewType pViewType)
+    {
+      if (pViewType == BudgetViewType.vt1Month)
+        return UC1MonthView.Current ?? new UC1MonthView();
+      if (pViewType == BudgetViewType.vtPivot)
+        return UCPivotView.Current ?? new UCPivotView();
+      return ViewContainer.Get(pViewType);
+    }
+
+    /// <summary>
+    /// Ribbon items are no controls, so UpdateUIControls does not reach their captions.
+    /// </summary>
+    private void UpdateRibbonTexts()
+    {
+      BudgetAtHome.Classes.Localization loc = BudgetAtHome.Classes.Localization.Current;
+      foreach (BarItem item in this.ribbonControlMain.Items)
+      {
+        if (item.Caption.StartsWith(loc.Delimiter))
+          item.Caption = loc.Get(item.Caption);
+      }
+      foreach (DevExpress.XtraBars.Ribbon.RibbonPage page in this.ribbonControlMain.Pages)
+      {
+        page.Text = loc.Get(page.Text);
+        foreach (DevExpress.XtraBars.Ribbon.RibbonPageGroup group in page.Groups)
+          group.Text = loc.Get(group.Text);
+      }
+    }
+
+    private void FormMain_Load(object sender, EventArgs e)
+    {
+      Settings settings = DataModule.Current.Settings;
+      // Nothing is stored before the first close.
+      if (settings.WindowWidth > 0 && settings.WindowHeight > 0)
+        this.Bounds = new Rectangle(settings.WindowX, settings.WindowY, settings.WindowWidth, settings.WindowHeight);
+      if (settings.WindowFullScreen)
+        this.WindowState = FormWindowState.Maximized;
+    }
+
+    private void FormMain_Shown(object sender, EventArgs e)
+    {
+      this.SetRangeControlMinimumMaximum();
+      this.HideSyncLabels();
+    }
+
+    private void FormMain_FormClosing(object sender, FormClosingEventArgs e)
+    {
+      if (this.Aborting)
+        return;
+      DataModule.Current.SaveMainFormSettings((Form) this, this.actualView);
+    }
+
+    /// <summary>
+    /// A range chosen on the scheduler (or by jump-to-day) becomes the range of the shown view.
+    /// </summary>
+    private void schedulerControl1_VisibleIntervalChanged(object sender, EventArgs e)
+    {
+      UCAlap view = this.ActualVisibleView;
+      if (this.FormMode == BudgetAtHomeDesktop.Enums.FormMode.code || view == null)
+        return;
+      view.MainDFrom = Functions.GetHonapEleje(this.SchedulerStart);
+      view.MainDTo = Functions.GetHonapVege(this.SchedulerEnd);
+      this.RefreshActualView();
+    }
+
+    private void itemShowAll_ItemClick(object sender, ItemClickEventArgs e)
+    {
+      // The show-all button has Tag -1.
+      this.ViewAllMode = this.IsSzemelyChecked(-1);
+      this.RefreshActualView();
+    }
+
+    /// <summary>
+    /// The person button of the logged-in user (and the password button) change his password.
+    /// </summary>
+    private void barBILogin_ItemClick(object sender, ItemClickEventArgs e)
+    {
+      new FormPassword(this, this.LoggedUserId).ShowDialog();
+    }
+
+    /// <summary>
+    /// The dialogs close without a result, so the cache and the view are reloaded after each.
+    /// </summary>
+    private void RefreshAfterDialog()
+    {
+      DbCache.Current.RefreshAllDataList();
+      this.RefreshActualView();
+    }
+
+    /// <summary>
+    /// The shown view when it is a tree; its focused cell is what the cost buttons act on.
+    /// </summary>
+    private UCTree2 ActualTree => this.ActualVisibleView as UCTree2;
+
+    private void ShowNewTervezhetoKtg(KtgFoTipusok pMode)
+    {
+      FormUjTervezhetoKtg form = new FormUjTervezhetoKtg();
+      form.InitForm(pMode, FormOpenMode.omInsert);
+      form.ShowDialog();
+      this.RefreshAfterDialog();
+    }
+
+    private void ShowNewEsetiKtg(KtgFoTipusok pMode)
+    {
+      FormUjEsetiKtg form = new FormUjEsetiKtg();
+      form.InitForm(pMode, FormOpenMode.omInsert);
+      form.ShowDialog();
+      this.RefreshAfterDialog();
+    }
+
+    private void barBIUjTervKtg_ItemClick(object sender, ItemClickEventArgs e)
+    {
+      this.ShowNewTervezhetoKtg(KtgFoTipusok.TervezhetoKtg);
+    }
+
+    private void barBIUjTervBevetel_ItemClick(object sender, ItemClickEventArgs e)
+    {
+      this.ShowNewTervezhetoKtg(KtgFoTipusok.TervezhetoBevetel);
+    }
+
+    private void barBIUjEsetiKtg_ItemClick(object sender, ItemClickEventArgs e)
+    {
+      this.ShowNewEsetiKtg(KtgFoTipusok.EsetiKtg);
+    }
+
+    private void barBIUjEsetiBevetel_ItemClick(object sender, ItemClickEventArgs e)
+    {
+      this.ShowNewEsetiKtg(KtgFoTipusok.EsetiBevetel);
+    }
+
+    private void barBIEgyenlegRogz_ItemClick(object sender, ItemClickEventArgs e)
+    {
+      FormUjEgyenleg form = new FormUjEgyenleg();
+      form.InitForm((Egyenleg) null);
+      form.ShowDialog();
+      this.RefreshAfterDialog();
+    }
+
+    private void biUjMegtakaritas_ItemClick(object sender, ItemClickEventArgs e)
+    {
+      this.ShowAddSaving();
+    }
+
+    private void biUjOraAllas_ItemClick(object sender, ItemClickEventArgs e)
+    {
+      FormUjOraAllas form = new FormUjOraAllas();
+      form.InitForm();
+      form.ShowDialog();
+      this.RefreshActualView();
+    }
+
+    private void barBITeljesites_ItemClick(object sender, ItemClickEventArgs e)
+    {
+      this.ActualTree?.ShowKtgBefizet(0);
+    }
+
+    private void barBIUtemSzerk_ItemClick(object sender, ItemClickEventArgs e)
+    {
+      this.ActualTree?.ShowKtgBefizet(4);
+    }
+
+    private void barBIEditKtg_ItemClick(object sender, ItemClickEventArgs e)
+    {
+      BudgetAtHomeDesktop.Common.Model.Ktg ktg = this.ActualTree?.SelectFocusedKtg();
+      if (ktg == null)
+        return;
+      if (ktg.Eseti)
+      {
+        FormUjEsetiKtg form = new FormUjEsetiKtg();
+        form.InitForm((KtgFoTipusok) ktg.KtgFoTipusId, FormOpenMode.omEdit, ktg);
+        form.ShowDialog();
+      }
+      else
+      {
+        FormUjTervezhetoKtg form = new FormUjTervezhetoKtg();
+        form.InitForm((KtgFoTipusok) ktg.KtgFoTipusId, FormOpenMode.omEdit, ktg.MegtakaritasiCeluKtg, ktg);
+        form.ShowDialog();
+      }
+      this.RefreshAfterDialog();
+    }
+
+    private void barBIDeleteKtg_ItemClick(object sender, ItemClickEventArgs e)
+    {
+      this.ActualTree?.DeleteFocusedCell();
+    }
+
+    /// <summary>
+    /// Deletes the row's costs of the person from the focused one on.
+    /// </summary>
+    private void barBIDeleteRow_ItemClick(object sender, ItemClickEventArgs e)
+    {
+      this.ActualTree?.DeleteFocusedFromThis();
+    }
+
+    private void barBIUndo_ItemClick(object sender, ItemClickEventArgs e)
+    {
+      DbCache.Current.operationList.UndoOperation(Convert.ToInt32(this.barBIUndo.Tag));
+      this.RefreshAfterDialog();
+    }
+
+    private void barBI1MonthView_ItemClick(object sender, ItemClickEventArgs e)
+    {
+      this.SwitchToView(BudgetViewType.vt1Month);
+    }
+
+    private void barBI3MonthView_ItemClick(object sender, ItemClickEventArgs e)
+    {
+      this.SwitchToView(BudgetViewType.vt3Month);
+    }
+
+    /// <summary>
+    /// "Other" leaves the month views for the year view; elsewhere it only stays pressed.
+    /// </summary>
+    private void biEgyeb_ItemClick(object sender, ItemClickEventArgs e)
+    {
+      if (this.biEgyeb.Down)
+        this.SwitchToView(BudgetViewType.vtYear);
+      else
+        this.ActionEnableItems();
+    }
+
+    private void barBIEvesNezet_ItemClick(object sender, ItemClickEventArgs e)
+    {
+      this.SwitchToView(BudgetViewType.vtYear);
+    }
+
+    private void barBITortenetiNezet_ItemClick(object sender, ItemClickEventArgs e)
+    {
+      this.SwitchToView(BudgetViewType.vtHistoric);
+    }
+
+    private void barBIDetailView_ItemClick(object sender, ItemClickEventArgs e)
+    {
+      this.SwitchToView(BudgetViewType.vtDetail);
+    }
+
+    private void biYearDetailView_ItemClick(object sender, ItemClickEventArgs e)
+    {
+      this.SwitchToView(BudgetViewType.vtYearDetail);
+    }
+
+    private void barBIChart_ItemClick(object sender, ItemClickEventArgs e)
+    {
+      this.SwitchToView(BudgetViewType.vtDiagram);
+    }
+
+    private void biPivotView_ItemClick(object sender, ItemClickEventArgs e)
+    {
+      this.SwitchToView(BudgetViewType.vtPivot);
+    }
+
+    private void biMegtakaritasView_ItemClick(object sender, ItemClickEventArgs e)
+    {
+      this.SwitchToView(BudgetViewType.vtMegtakaritas);
+    }
+
+    private void biOraAllasView_ItemClick(object sender, ItemClickEventArgs e)
+    {
+      this.SwitchToView(BudgetViewType.vtClocks);
+    }
+
+    private void biMikorVettukView_ItemClick(object sender, ItemClickEventArgs e)
+    {
+      this.SwitchToView(BudgetViewType.vtMikorVettuk);
+    }
+
+    private void biSearch_ItemClick(object sender, ItemClickEventArgs e)
+    {
+      this.ShowSearch();
+    }
+
+    private void biJumpToDay_ItemClick(object sender, ItemClickEventArgs e)
+    {
+      this.ShowJumpToDay();
+    }
+
+    private void biCostRePlanner_ItemClick(object sender, ItemClickEventArgs e)
+    {
+      this.ShowCostRePlanner();
+    }
+
+    private void biPeriodReport_ItemClick(object sender, ItemClickEventArgs e)
+    {
+      this.ShowPeriodReport();
+    }
+
+    private void biAllMoney_ItemClick(object sender, ItemClickEventArgs e)
+    {
+      FormMain.ShowAllMoney();
+    }
+
+    private void biPrint_ItemClick(object sender, ItemClickEventArgs e)
+    {
+      this.ActualVisibleView?.Print();
+    }
+
+    // The export tag is the index in Const.defaultExts: 0 xlsx, 1 xls, 2 pdf, 3 rtf.
+    private void biExportXlsx_ItemClick(object sender, ItemClickEventArgs e)
+    {
+      this.ActualVisibleView?.Export(0);
+    }
+
+    private void biExportXls_ItemClick(object sender, ItemClickEventArgs e)
+    {
+      this.ActualVisibleView?.Export(1);
+    }
+
+    private void biExportPdf_ItemClick(object sender, ItemClickEventArgs e)
+    {
+      this.ActualVisibleView?.Export(2);
+    }
+
+    private void biExportRtf_ItemClick(object sender, ItemClickEventArgs e)
+    {
+      this.ActualVisibleView?.Export(3);
+    }
+
+    private void biSettings_ItemClick(object sender, ItemClickEventArgs e)
+    {
+      FormSettings form = new FormSettings();
+      form.InitForm();
+      form.ShowDialog();
+    }
+
+    // SwitchLanguage keeps the language in memory only; it is stored so the restart uses it.
+    private void biHungarian_ItemClick(object sender, ItemClickEventArgs e)
+    {
+      this.SwitchLanguage("hu-HU");
+      DataModule.Current.SaveSettings();
+    }
+
+    private void biEnglish_ItemClick(object sender, ItemClickEventArgs e)
+    {
+      this.SwitchLanguage("en-US");
+      DataModule.Current.SaveSettings();
     }
   }
 }

@@ -119,6 +119,22 @@ namespace BudgetAtHome
         //==========================================================================
         #region functions
 
+        /// <summary>
+        /// Only the purchase date and the category are required; warranty, value and note may
+        /// stay empty.
+        /// </summary>
+        private bool CheckForm()
+        {
+            if (deMikor.EditValue == null)
+            {
+                ShowErrorPosition(lIdotartam, Localization.Current.Get("$$IncompleteInputData"));
+                deMikor.Focus();
+                return false;
+            }
+            CancelError(lIdotartam);
+            return ucKtgTipus1.Check();
+        }
+
         private bool Save()
         {
             var Result = false;

@@ -4,7 +4,6 @@ using BudgetAtHome.Classes;
 using BudgetAtHome.UserControls;
 using BudgetAtHomeDesktop.Common;
 using BudgetAtHomeDesktop.Common.Model;
-using BudgetAtHomeDesktop.Common.Services;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using FirebirdSql.Data.FirebirdClient;

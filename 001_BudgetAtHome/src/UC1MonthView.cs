@@ -1,5 +1,4 @@
 using BudgetAtHome.Classes;
-using BudgetAtHome.Enums;
 using BudgetAtHome.Services.Abstractions;
 using BudgetAtHomeDesktop.Common;
 using BudgetAtHomeDesktop.Enums;
@@ -47,8 +46,8 @@ namespace BudgetAtHome
 
             // Opens on the current calendar month until the base class changes MainDFrom and
             // MainDTo.
-            MainDFrom = Common.Functions.GetHonapEleje(DateTime.Today);
-            MainDTo = Common.Functions.GetHonapVege(DateTime.Today);
+            MainDFrom = BudgetAtHomeDesktop.Common.Functions.GetHonapEleje(DateTime.Today);
+            MainDTo = BudgetAtHomeDesktop.Common.Functions.GetHonapVege(DateTime.Today);
         }
 
         public override void RefreshView()
@@ -62,7 +61,7 @@ namespace BudgetAtHome
             currentMonthSum.Calculate(monthTo, BudgetAtHomeDesktop.Common.Functions.GetHonapVege(monthTo));
             prevMonthSum.Calculate(MainDFrom, BudgetAtHomeDesktop.Common.Functions.GetHonapVege(MainDFrom));
 
-            wholeYearSum.Calculate(Common.Functions.GetEvEleje(monthTo), Common.Functions.GetEvVege(monthTo));
+            wholeYearSum.Calculate(BudgetAtHomeDesktop.Common.Functions.GetEvEleje(monthTo), BudgetAtHomeDesktop.Common.Functions.GetEvVege(monthTo));
 
             //Az aktuális hónap adatainak kijelzése
             lHonap.Text = MainDFrom.ToString("yyyy. MMMM");
@@ -110,9 +109,9 @@ namespace BudgetAtHome
                 tlMain.Columns.RemoveAt(tlMain.Columns.Count - 1);
             }
 
-            AddMonthColumn("colMonthDate", nameof(Performance.Language.Dicts.CommonDictionary.Date), UnboundColumnType.DateTime, ColType.Date, 144);
-            AddMonthColumn("colMonth", nameof(Performance.Language.Dicts.CommonDictionary.Month), UnboundColumnType.Decimal, ColType.Value, 144);
-            AddMonthColumn("colMonthMemo", nameof(Performance.Language.Dicts.CommonDictionary.Memo), UnboundColumnType.String, ColType.Comment, 300);
+            AddMonthColumn("colMonthDate", "Date", UnboundColumnType.DateTime, ColType.Date, 144);
+            AddMonthColumn("colMonth", "Month", UnboundColumnType.Decimal, ColType.Value, 144);
+            AddMonthColumn("colMonthMemo", "Memo", UnboundColumnType.String, ColType.Comment, 300);
 
             for (int i = 0; i < tlMain.Columns.Count; i++)
             {

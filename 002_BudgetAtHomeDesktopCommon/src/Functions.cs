@@ -290,7 +290,7 @@ namespace BudgetAtHomeDesktop.Common
         /// <summary>
         /// Returns midnight of the month's first day, dropping the time of day.
         /// </summary>
-        public static DateTime GetHonapEleje(DateTime dateTime)
+        public static DateTime GetHonapEleje(this DateTime dateTime)
         {
             return new DateTime(dateTime.Year, dateTime.Month, 1);
         }
@@ -298,7 +298,7 @@ namespace BudgetAtHomeDesktop.Common
         /// Returns the last day of the month at midnight, e.g. any moment in February 2024 gives
         /// 2024-02-29 00:00. A later time on that same day compares as greater.
         /// </summary>
-        public static DateTime GetHonapVege(DateTime dateTime)
+        public static DateTime GetHonapVege(this DateTime dateTime)
         {
             DateTime d = new DateTime(dateTime.Year, dateTime.Month, 1);
             return d.AddMonths(1).AddDays(-1);
@@ -343,11 +343,11 @@ namespace BudgetAtHomeDesktop.Common
         /// The sign follows startDate minus endDate, and days are ignored. Start 2024-03-31 and end
         /// 2023-12-01 give 12 * 1 + (3 - 12) = 3.
         /// </summary>
-        public static int MonthsBetween(DateTime startDate, DateTime endDate)
+        public static int MonthsBetween(this DateTime startDate, DateTime endDate)
         {
             return 12 * (startDate.Year - endDate.Year) + (startDate.Month - endDate.Month);
         }
-        public static int MonthsBetween2(DateTime startDate, DateTime endDate)
+        public static int MonthsBetween2(this DateTime startDate, DateTime endDate)
         {
             DateTime baseDate = startDate;
             DateTime endDateT = endDate;
@@ -383,7 +383,7 @@ namespace BudgetAtHomeDesktop.Common
             }
         }
 
-        public static double BoolToDouble(bool pBool)
+        public static double BoolToDouble(this bool pBool)
         {
             return pBool ? 1 : 0;
         }
@@ -662,21 +662,21 @@ namespace BudgetAtHomeDesktop.Common
         }
         public static string GetApplicationPath()
         {
-            return System.IO.Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().GetName().CodeBase).Remove(0, 6);
+            return System.IO.Path.GetDirectoryName(new Uri(System.Reflection.Assembly.GetExecutingAssembly().GetName().CodeBase).LocalPath);
         }
         public static string GetDbName()
         {
             // Repeats Const.cDbName, so both must change together.
-            return GetApplicationPath() + @"\budget.fdb";
+            return System.IO.Path.Combine(GetApplicationPath(), "budget.fdb");
         }
         public static string GetEmptyDbName()
         {
             // Repeats Const.cEmptyDbName, so both must change together.
-            return GetApplicationPath() + @"\budget.fdb.empty";
+            return System.IO.Path.Combine(GetApplicationPath(), "budget.fdb.empty");
         }
         public static string GetApplicationExeName()
         {
-            return GetApplicationPath() + @"\" + System.Reflection.Assembly.GetExecutingAssembly().GetName().Name + ".exe";
+            return System.IO.Path.Combine(GetApplicationPath(), System.Reflection.Assembly.GetExecutingAssembly().GetName().Name + ".exe");
         }
 
         /// <summary>
@@ -695,11 +695,11 @@ namespace BudgetAtHomeDesktop.Common
 
         public static string GetConnectionString(string appPath, int serverType)
         {
-            // The database file name is appended after a backslash, so appPath must be the folder
-            // alone, as GetApplicationPath returns it.
+            // The database file name is appended to appPath, so appPath must be the folder alone,
+            // as GetApplicationPath returns it.
             return "User=SYSDBA;" +
            "Password=masterkey;" +
-        "Database=" + appPath + "\\budget.fdb;" +
+        "Database=" + System.IO.Path.Combine(appPath, "budget.fdb") + ";" +
         "DataSource=127.0.0.1;" +
         "Port=3050;" +
         "Dialect=3;" +

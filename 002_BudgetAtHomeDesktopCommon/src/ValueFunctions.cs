@@ -8,7 +8,7 @@ namespace BudgetAtHomeDesktop.Common
     /// </summary>
     public static class ValueFunctions
     {
-        public static string GetValue(System.Data.DataRow pRow, string pFieldName)
+        public static string GetValue(this System.Data.DataRow pRow, string pFieldName)
         {
             string result = string.Empty;
             if ((pRow != null) && (pRow[pFieldName] != DBNull.Value))
@@ -25,11 +25,11 @@ namespace BudgetAtHomeDesktop.Common
             // Only exactly 1 is true; values such as 2 or -1 count as false.
             return ValueFunctions.GetValueInt(pRow, pFieldName, 0) == 1;
         }
-        public static int GetValueInt(System.Data.DataRow pRow, string pFieldName)
+        public static int GetValueInt(this System.Data.DataRow pRow, string pFieldName)
         {
             return ValueFunctions.GetValueInt(pRow, pFieldName, 0);
         }
-        public static int GetValueInt(System.Data.DataRow pRow, string pFieldName, int pDefault)
+        public static int GetValueInt(this System.Data.DataRow pRow, string pFieldName, int pDefault)
         {
             int result = pDefault;
             if ((pRow != null) && (pRow[pFieldName] != DBNull.Value))
@@ -55,7 +55,7 @@ namespace BudgetAtHomeDesktop.Common
 
             return result;
         }
-        public static decimal GetValueDecimal(System.Data.DataRow pRow, string pFieldName)
+        public static decimal GetValueDecimal(this System.Data.DataRow pRow, string pFieldName)
         {
             decimal result = 0;
             if ((pRow != null) && (pRow[pFieldName] != DBNull.Value))
@@ -65,7 +65,7 @@ namespace BudgetAtHomeDesktop.Common
 
             return result;
         }
-        public static double GetValueDouble(System.Data.DataRow pRow, string pFieldName)
+        public static double GetValueDouble(this System.Data.DataRow pRow, string pFieldName)
         {
             double result = 0;
             if ((pRow != null) && (pRow[pFieldName] != DBNull.Value))
@@ -75,7 +75,7 @@ namespace BudgetAtHomeDesktop.Common
 
             return result;
         }
-        public static DateTime GetValueDateTime(System.Data.DataRow pRow, string pFieldName)
+        public static DateTime GetValueDateTime(this System.Data.DataRow pRow, string pFieldName)
         {
             // DBNull gives DateTime.MinValue, and Ktg.Fizetve treats year 1 as not set.
             DateTime result = DateTime.MinValue;

@@ -16,8 +16,8 @@ static class Program
 
         // The empty template is moved rather than copied, so it exists only until the first start
         // that finds no database.
-        string dbName = BudgetAtHome.Functions.GetDbName();
-        string emptyDbName = BudgetAtHome.Functions.GetEmptyDbName();
+        string dbName = BudgetAtHomeDesktop.Common.Functions.GetDbName();
+        string emptyDbName = BudgetAtHomeDesktop.Common.Functions.GetEmptyDbName();
         if (!File.Exists(dbName) && File.Exists(emptyDbName))
         {
             File.Move(emptyDbName, dbName);

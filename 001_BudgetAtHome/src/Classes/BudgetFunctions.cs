@@ -1,5 +1,4 @@
 using BudgetAtHome;
-using BudgetAtHome.Security;
 using DevExpress.Utils;
 using DevExpress.XtraEditors;
 using DevExpress.XtraPivotGrid;
@@ -115,7 +114,7 @@ namespace BudgetAtHome.Classes
 			}
 		}
 
-		public static bool Confirm(string pCaption, int pMode)
+		public static bool Confirm(string pCaption, int pMode = 2)
 		{
 			FormDialog F = new FormDialog();
 			F.InitForm(pCaption, pMode);

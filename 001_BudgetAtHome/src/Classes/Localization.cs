@@ -147,8 +147,8 @@ namespace BudgetAtHome.Classes
             // NumFormat and CurrFormat render with the thread culture, so separators and currency
             // symbol follow this setting.
             Thread.CurrentThread.CurrentCulture = new CultureInfo(CurrentCulture);
-            // For culture "hu-HU" this reads "<application path>\hu-HU.txt".
-            string fileName = string.Format("{0}\\{1}.txt", Functions.GetApplicationPath(), CurrentCulture);
+            // For culture "hu-HU" this reads "<application path>/hu-HU.txt".
+            string fileName = Path.Combine(Functions.GetApplicationPath(), CurrentCulture + ".txt");
             _strings.FillStringsFromText(fileName);
             // DataModule hears of the change only after the new strings are loaded.
             DataModule.Current?.CultureChanged(CurrentCulture);

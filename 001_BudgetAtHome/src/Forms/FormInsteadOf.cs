@@ -16,7 +16,6 @@ using DevExpress.XtraGrid.Views.Base;
 using BudgetAtHome.Classes;
 using BudgetAtHomeDesktop.Common;
 using BudgetAtHomeDesktop.Common.Model;
-using BudgetAtHomeDesktop.Common.Model.CacheObject;
 
 namespace BudgetAtHome.Forms
 {

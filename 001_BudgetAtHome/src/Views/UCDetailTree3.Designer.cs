@@ -41,7 +41,7 @@ namespace BudgetAtHome.Views
             EgyenlegSzerkeszthetoItt = true;
             ViewMonthMaxIndex = 0;
             JobbgombosMenuElerheto = true;
-            BdgtViewType = BudgetViewType.vtDetailGrouped;
+            BdgtViewType = BudgetAtHome.BudgetViewType.vtDetailGrouped;
             tlMain.Columns[0].MinWidth = 220;
             tlMain.Columns[0].Width = 220;
             RangeControlVisible = true;

@@ -24,7 +24,9 @@ namespace BudgetAtHomeDesktop.Enums
     public enum SzemelyRowViewMode
     {
         Normal = 0,
-        OnTopRow = 1
+        OnTopRow = 1,
+        Balance = 2,
+        Cost = 3
     }
 
     /// <summary>

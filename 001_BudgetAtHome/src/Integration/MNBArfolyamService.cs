@@ -1,0 +1,61 @@
+using System.Runtime.Serialization;
+using System.ServiceModel;
+
+// Client of the MNB exchange-rate web service (SOAP, namespace http://www.mnb.hu/webservices/),
+// in the shape MnbClient calls it: the request body goes in, the response body comes back.
+namespace www.mnb.hu.webservices
+{
+    [DataContract(Namespace = "http://www.mnb.hu/webservices/")]
+    public class GetExchangeRatesRequestBody
+    {
+        [DataMember(EmitDefaultValue = false, Order = 0)]
+        public string startDate;
+        [DataMember(EmitDefaultValue = false, Order = 1)]
+        public string endDate;
+        [DataMember(EmitDefaultValue = false, Order = 2)]
+        public string currencyNames;
+    }
+
+    [DataContract(Namespace = "http://www.mnb.hu/webservices/")]
+    public class GetExchangeRatesResponseBody
+    {
+        [DataMember(EmitDefaultValue = false, Order = 0)]
+        public string GetExchangeRatesResult;
+    }
+
+    [MessageContract(IsWrapped = false)]
+    public class GetExchangeRatesRequest
+    {
+        [MessageBodyMember(Name = "GetExchangeRates", Namespace = "http://www.mnb.hu/webservices/", Order = 0)]
+        public GetExchangeRatesRequestBody Body;
+    }
+
+    [MessageContract(IsWrapped = false)]
+    public class GetExchangeRatesResponse
+    {
+        [MessageBodyMember(Name = "GetExchangeRatesResponse", Namespace = "http://www.mnb.hu/webservices/", Order = 0)]
+        public GetExchangeRatesResponseBody Body;
+    }
+
+    [ServiceContract(Namespace = "http://www.mnb.hu/webservices/", ConfigurationName = "MNBArfolyamServiceSoap")]
+    public interface MNBArfolyamServiceSoap
+    {
+        [OperationContract(Action = "http://www.mnb.hu/webservices/MNBArfolyamServiceSoap/GetExchangeRates", ReplyAction = "*")]
+        GetExchangeRatesResponse GetExchangeRates(GetExchangeRatesRequest request);
+    }
+}
+
+namespace BudgetAtHome.Integration
+{
+    public class MNBArfolyamServiceSoapClient : ClientBase<www.mnb.hu.webservices.MNBArfolyamServiceSoap>
+    {
+        public MNBArfolyamServiceSoapClient(System.ServiceModel.Channels.Binding binding, EndpointAddress remoteAddress) : base(binding, remoteAddress)
+        {
+        }
+
+        public www.mnb.hu.webservices.GetExchangeRatesResponseBody GetExchangeRates(www.mnb.hu.webservices.GetExchangeRatesRequestBody body)
+        {
+            return Channel.GetExchangeRates(new www.mnb.hu.webservices.GetExchangeRatesRequest { Body = body }).Body;
+        }
+    }
+}

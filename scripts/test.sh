@@ -1,0 +1,20 @@
+#!/usr/bin/env bash
+# Installs what is missing, builds everything and runs the tests; ends with "N passed, N failed".
+set -eu
+cd "$(dirname "$0")/.."
+bash scripts/install.sh
+dotnet build tests/BudgetAtHome.Tests/BudgetAtHome.Tests.csproj -nologo -v q -clp:ErrorsOnly
+runner=$(ls ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe)
+out=tests/BudgetAtHome.Tests/bin/Debug/net48
+rm -f results.xml
+timeout 1200 xvfb-run -a mono "$runner" "$out/BudgetAtHome.Tests.dll" -xml results.xml -parallel none -noshadow || true
+python3 - <<'PY'
+import sys, xml.etree.ElementTree as ET
+try:
+    a = ET.parse("results.xml").getroot().find("assembly")
+    passed, failed = int(a.get("passed")), int(a.get("failed")) + int(a.get("errors", 0))
+except Exception:
+    passed, failed = 0, 1
+print(f"{passed} passed, {failed} failed")
+sys.exit(1 if failed or not passed else 0)
+PY

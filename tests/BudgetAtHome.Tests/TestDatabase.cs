@@ -1,0 +1,56 @@
+using FirebirdSql.Data.FirebirdClient;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace BudgetAtHome.Tests;
+
+/// <summary>
+/// Gives the program a fresh database as its first start does: budget.fdb.empty, made by the build,
+/// put in place of budget.fdb next to the program, and a new DataModule opened on it.
+/// </summary>
+internal static class TestDatabase
+{
+    public static DataModule Open()
+    {
+        DataModule.Current?.dbConn?.Close();
+        FbConnection.ClearAllPools();
+        File.Copy(Functions.GetEmptyDbName(), Functions.GetDbName(), true);
+        return new DataModule();
+    }
+
+    /// <summary>
+    /// A category of the given main type (KTGFOTIPUS id), as the category chooser saves one.
+    /// </summary>
+    public static int AddCategory(string name, int foTipus)
+    {
+        var cmd = new FbCommand("INSERT INTO KTGTIPUS (KT_MEGNEVEZES, KT_FOTIPUS, KT_KATEGORIAINDEX) VALUES (@N, @F, 1) RETURNING KT_ID",
+            DataModule.Current.dbConn);
+        cmd.Parameters.AddWithValue("N", name);
+        cmd.Parameters.AddWithValue("F", foTipus);
+        return Convert.ToInt32(cmd.ExecuteScalar());
+    }
+
+    /// <summary>
+    /// One cost or income row written with the program's SQL_INSKTG, bound as FormUjEsetiKtg binds it.
+    /// </summary>
+    public static void AddKtg(int tipus, int foTipus, int szemelyId, int bszlaId, decimal value, DateTime due, bool paid)
+    {
+        var cmd = new FbCommand(BudgetAtHomeDesktop.Common.DataModule.Sql.SQL_INSKTG, DataModule.Current.dbConn);
+        cmd.Parameters.AddWithValue("K_TIPUS", tipus);
+        cmd.Parameters.AddWithValue("K_SZEMELY", szemelyId);
+        cmd.Parameters.AddWithValue("K_BSZLAID", bszlaId);
+        cmd.Parameters.AddWithValue("K_TERVERTEK", value);
+        cmd.Parameters.AddWithValue("K_ESEDEKES", due);
+        cmd.Parameters.AddWithValue("K_TENYERTEK", paid ? value : DBNull.Value);
+        cmd.Parameters.AddWithValue("K_TENYSZEMELY", paid ? szemelyId : DBNull.Value);
+        cmd.Parameters.AddWithValue("K_TENYBSZLAID", paid ? bszlaId : DBNull.Value);
+        cmd.Parameters.AddWithValue("K_TELJESITVE", due);
+        cmd.Parameters.AddWithValue("K_MUVELETID", 0);
+        cmd.Parameters.AddWithValue("K_MEGJEGYZES", "");
+        cmd.Parameters.AddWithValue("K_AUTOMATIKUSTELJESITES", (short)0);
+        cmd.Parameters.AddWithValue("K_FOTIPUS", foTipus);
+        cmd.Parameters.AddWithValue("K_KIHELYETT", DBNull.Value);
+        cmd.Parameters.AddWithValue("K_MEGTAKARITAS", (short)0);
+        cmd.ExecuteNonQuery();
+    }
+}
