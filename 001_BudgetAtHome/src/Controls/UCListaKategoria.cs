@@ -56,6 +56,8 @@ namespace BudgetAtHome.Controls
             btnEdit.Text = loc.Get("$$Editing");
             btnDelete.Text = loc.Get("$$Delete");
             btnNew.Visible = nezet == ListaKategoriaNezet.Main;
+            btnEdit.Left = btnNew.Visible ? btnNew.Right + 5 : btnNew.Left;
+            btnDelete.Left = btnEdit.Right + 5;
 
             gridViewLista.Columns.Clear();
             AddColumn("MEGNEVEZES", loc.Get(nezet == ListaKategoriaNezet.Main ? "$$MainCategory" : "$$Category"));

@@ -199,6 +199,9 @@ namespace BudgetAtHome.UserControls
                 SelectFoKategoria(c.KtgTipusKategoriaIndex);
         }
 
+        /// <summary>
+        /// The rows start at 34, below the caption label that the dialogs put over the top left.
+        /// </summary>
         private void InitializeComponent()
         {
             lMegnevezes = new LabelControl();
@@ -207,10 +210,10 @@ namespace BudgetAtHome.UserControls
             cbFoKategoria = new ComboBox();
             SuspendLayout();
 
-            lMegnevezes.Location = new Point(3, 9);
+            lMegnevezes.Location = new Point(5, 37);
             lMegnevezes.Name = "lMegnevezes";
 
-            cbMegnevezes.Location = new Point(130, 5);
+            cbMegnevezes.Location = new Point(130, 34);
             cbMegnevezes.MaxLength = 100;
             cbMegnevezes.Name = "cbMegnevezes";
             cbMegnevezes.Size = new Size(276, 21);
@@ -218,11 +221,11 @@ namespace BudgetAtHome.UserControls
             cbMegnevezes.TextChanged += cbMegnevezes_TextChanged;
             cbMegnevezes.SelectedIndexChanged += cbMegnevezes_TextChanged;
 
-            lFoKategoria.Location = new Point(3, 38);
+            lFoKategoria.Location = new Point(5, 60);
             lFoKategoria.Name = "lFoKategoria";
 
             cbFoKategoria.DropDownStyle = ComboBoxStyle.DropDownList;
-            cbFoKategoria.Location = new Point(130, 34);
+            cbFoKategoria.Location = new Point(130, 57);
             cbFoKategoria.Name = "cbFoKategoria";
             cbFoKategoria.Size = new Size(276, 21);
             cbFoKategoria.TabIndex = 1;
