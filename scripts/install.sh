@@ -12,3 +12,5 @@ if [ ${#need[@]} -gt 0 ]; then
 fi
 client=$(ls /usr/lib/*/libfbclient.so.2 | head -n 1)
 [ -e /usr/lib/libfbembed.so ] || { ln -s "$client" /usr/lib/libfbembed.so; ldconfig; }
+# dynalite, the local DynamoDB of the phone sync test (tests/dynalite, npm).
+[ -d "$(dirname "$0")/../tests/dynalite/node_modules/dynalite" ] || npm ci --prefix "$(dirname "$0")/../tests/dynalite" --no-audit --no-fund --loglevel=error

@@ -387,6 +387,7 @@ namespace BudgetAtHome
       // barBI1MonthView
       // 
       this.barBI1MonthView.ButtonStyle = DevExpress.XtraBars.BarButtonStyle.Check;
+      this.barBI1MonthView.GroupIndex = 1;
       this.barBI1MonthView.Caption = "$$OneMonthView";
       this.barBI1MonthView.Name = "barBI1MonthView";
       this.barBI1MonthView.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barBI1MonthView_ItemClick);
@@ -394,6 +395,7 @@ namespace BudgetAtHome
       // barBI3MonthView
       // 
       this.barBI3MonthView.ButtonStyle = DevExpress.XtraBars.BarButtonStyle.Check;
+      this.barBI3MonthView.GroupIndex = 1;
       this.barBI3MonthView.Caption = "$$ThreeMonthView";
       this.barBI3MonthView.Name = "barBI3MonthView";
       this.barBI3MonthView.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barBI3MonthView_ItemClick);
@@ -408,6 +410,7 @@ namespace BudgetAtHome
       // barBIEvesNezet
       // 
       this.barBIEvesNezet.ButtonStyle = DevExpress.XtraBars.BarButtonStyle.Check;
+      this.barBIEvesNezet.GroupIndex = 1;
       this.barBIEvesNezet.Caption = "$$YearView";
       this.barBIEvesNezet.Name = "barBIEvesNezet";
       this.barBIEvesNezet.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barBIEvesNezet_ItemClick);
@@ -415,6 +418,7 @@ namespace BudgetAtHome
       // barBITortenetiNezet
       // 
       this.barBITortenetiNezet.ButtonStyle = DevExpress.XtraBars.BarButtonStyle.Check;
+      this.barBITortenetiNezet.GroupIndex = 1;
       this.barBITortenetiNezet.Caption = "$$HistoricView";
       this.barBITortenetiNezet.Name = "barBITortenetiNezet";
       this.barBITortenetiNezet.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barBITortenetiNezet_ItemClick);
@@ -422,6 +426,7 @@ namespace BudgetAtHome
       // barBIDetailView
       // 
       this.barBIDetailView.ButtonStyle = DevExpress.XtraBars.BarButtonStyle.Check;
+      this.barBIDetailView.GroupIndex = 1;
       this.barBIDetailView.Caption = "$$DetailView";
       this.barBIDetailView.Name = "barBIDetailView";
       this.barBIDetailView.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barBIDetailView_ItemClick);
@@ -429,6 +434,7 @@ namespace BudgetAtHome
       // biYearDetailView
       // 
       this.biYearDetailView.ButtonStyle = DevExpress.XtraBars.BarButtonStyle.Check;
+      this.biYearDetailView.GroupIndex = 1;
       this.biYearDetailView.Caption = "$$YearDetailView";
       this.biYearDetailView.Name = "biYearDetailView";
       this.biYearDetailView.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.biYearDetailView_ItemClick);
@@ -436,6 +442,7 @@ namespace BudgetAtHome
       // barBIChart
       // 
       this.barBIChart.ButtonStyle = DevExpress.XtraBars.BarButtonStyle.Check;
+      this.barBIChart.GroupIndex = 1;
       this.barBIChart.Caption = "$$DiagramView";
       this.barBIChart.Name = "barBIChart";
       this.barBIChart.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barBIChart_ItemClick);
@@ -443,6 +450,7 @@ namespace BudgetAtHome
       // biPivotView
       // 
       this.biPivotView.ButtonStyle = DevExpress.XtraBars.BarButtonStyle.Check;
+      this.biPivotView.GroupIndex = 1;
       this.biPivotView.Caption = "$$PivotView";
       this.biPivotView.Name = "biPivotView";
       this.biPivotView.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.biPivotView_ItemClick);
@@ -450,6 +458,7 @@ namespace BudgetAtHome
       // biMegtakaritasView
       // 
       this.biMegtakaritasView.ButtonStyle = DevExpress.XtraBars.BarButtonStyle.Check;
+      this.biMegtakaritasView.GroupIndex = 1;
       this.biMegtakaritasView.Caption = "$$Savings";
       this.biMegtakaritasView.Name = "biMegtakaritasView";
       this.biMegtakaritasView.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.biMegtakaritasView_ItemClick);
@@ -457,6 +466,7 @@ namespace BudgetAtHome
       // biOraAllasView
       // 
       this.biOraAllasView.ButtonStyle = DevExpress.XtraBars.BarButtonStyle.Check;
+      this.biOraAllasView.GroupIndex = 1;
       this.biOraAllasView.Caption = "$$Meters";
       this.biOraAllasView.Name = "biOraAllasView";
       this.biOraAllasView.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.biOraAllasView_ItemClick);
@@ -464,6 +474,7 @@ namespace BudgetAtHome
       // biMikorVettukView
       // 
       this.biMikorVettukView.ButtonStyle = DevExpress.XtraBars.BarButtonStyle.Check;
+      this.biMikorVettukView.GroupIndex = 1;
       this.biMikorVettukView.Caption = "$$BuyWhen";
       this.biMikorVettukView.Name = "biMikorVettukView";
       this.biMikorVettukView.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.biMikorVettukView_ItemClick);

@@ -583,11 +583,12 @@ namespace BudgetAtHome
       this.InitializeComponent();
       this.UpdateRibbonTexts();
       this.UpdateUIControls(null);
-      // FirstInit shows the stored view. RefreshActualViewControl takes it from ViewContainer,
-      // which has no one-month or pivot view, so those start as the three-month view.
+      // FirstInit shows the stored view.
       this.actualView = DataModule.Current.Settings.View;
-      if (this.actualView == BudgetViewType.vt1Month || this.actualView == BudgetViewType.vtPivot)
-        this.actualView = BudgetViewType.vt3Month;
+      // The range before the first view: ShowView's default, this month and six more. A month view
+      // shown first keeps it for the view after it.
+      this.schedulerControl1.Start = Functions.GetHonapEleje(DateTime.Today);
+      this.schedulerControl1.DayView.DayCount = Functions.DaysBetween(this.schedulerControl1.Start, Functions.GetHonapVege(DateTime.Today.AddMonths(6))) + 1;
       new DbCache();
       DbCache.Current.FirstInit();
     }
@@ -644,7 +645,7 @@ namespace BudgetAtHome
 
     public void SwitchToView(BudgetViewType pViewType)
     {
-      UCAlap view = FormMain.GetView(pViewType);
+      UCAlap view = ViewContainer.Get(pViewType);
       if (view == null)
         return;
       // Only the button of the shown view stays pressed.
@@ -662,18 +663,6 @@ namespace BudgetAtHome
       // ShowView sets a caption only for the views that have one.
       this.ViewCaption = string.Empty;
       this.ShowView(view, pViewType, false);
-    }
-
-    /// <summary>
-    /// ViewContainer, plus the one-month and pivot views it does not hold.
-    /// </summary>
-    private static UCAlap GetView(BudgetViewType pViewType)
-    {
-      if (pViewType == BudgetViewType.vt1Month)
-        return UC1MonthView.Current ?? new UC1MonthView();
-      if (pViewType == BudgetViewType.vtPivot)
-        return UCPivotView.Current ?? new UCPivotView();
-      return ViewContainer.Get(pViewType);
     }
 
     /// <summary>

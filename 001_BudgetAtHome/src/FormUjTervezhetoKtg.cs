@@ -253,11 +253,12 @@ namespace BudgetAtHome
 
             if (liHonapSuruseg > 0)
             {
-                // Example: 12 months every 2 months at 5000 gives 5000 × Truncate(12 / 2) = 30000.
+                // Example: 12 months every 2 months at 5000 gives 5000 × Ceiling(12 / 2) = 30000,
+                // and 5 months every 2 months gives 3 items as Save does.
                 // When the months do not exceed the frequency, a single amount is returned. A
                 // frequency of 0 returns 0, which leaves the total label empty.
                 if (liHo > liHonapSuruseg)
-                    locReturn = ceTerv.Value * decimal.Truncate((decimal)liHo / liHonapSuruseg);
+                    locReturn = ceTerv.Value * decimal.Ceiling((decimal)liHo / liHonapSuruseg);
                 else
                     locReturn = ceTerv.Value;
             }
@@ -322,9 +323,10 @@ namespace BudgetAtHome
                     ceTerv.Value = (decimal)initBudgetObject.TervErtek;
                     leKiFizeti.EditValue = Convert.ToInt32(initBudgetObject.SzemelyId);
                     cbIsmeretlen.Checked = initBudgetObject.IsmeretlenHossz;
-                    ceHonap.Value = GetRemainingCount(initBudgetObject);
                     deIdotartam.DateTime = initBudgetObject.Esedekes;
                     int liKtgSurGyak = DbCache.Current.ktgList.GetFrequencyBudgetObjects(initBudgetObject);
+                    // The duration is in months: the remaining items times the frequency.
+                    ceHonap.Value = GetRemainingCount(initBudgetObject) * Math.Max(1, liKtgSurGyak);
 
                     // A stored frequency of 1 or 2 selects the first or second option. A frequency
                     // of 3 or more selects the custom option with that value. Anything else falls
@@ -448,9 +450,11 @@ namespace BudgetAtHome
             // and is not added.
             DateTime vegsoDatum = dat.AddMonths(honapSzam);
             // If the start date equals GetHonapVege of itself, every later date is passed through
-            // GetHonapVege too. dat itself keeps the plain AddMonths result, so monthly from
-            // January 31 it steps to February 28 and then March 28 before that call.
+            // GetHonapVege too. Each date is counted from the start date, so monthly from
+            // January 30 it is February 28 and then March 30.
             bool honapvegzes = dat.Date == Functions.GetHonapVege(dat.Date);
+            DateTime kezdet = dat;
+            int lepes = 1;
 
             try
             {
@@ -475,12 +479,12 @@ namespace BudgetAtHome
                 // when the frequency is at least one month.
                 if (honapSzam > 0)
                 {
-                    dat = dat.AddMonths(honapSurgyak);
+                    dat = kezdet.AddMonths(honapSurgyak);
 
                     while (dat < vegsoDatum)
                     {
                         InsKoltseg(honapvegzes ? Functions.GetHonapVege(dat) : dat, tipusId);
-                        dat = dat.AddMonths(honapSurgyak);
+                        dat = kezdet.AddMonths(++lepes * honapSurgyak);
                     }
                 }
                 else if (honapSzam == 0)
@@ -489,7 +493,7 @@ namespace BudgetAtHome
                     // follow the first item. That is ten years when monthly.
                     for (int i = 0; i < 120; i++)
                     {
-                        dat = dat.AddMonths(honapSurgyak);
+                        dat = kezdet.AddMonths((i + 1) * honapSurgyak);
                         InsKoltseg(honapvegzes ? Functions.GetHonapVege(dat) : dat, tipusId);
                     }
                 }

@@ -44,11 +44,11 @@ namespace BudgetAtHome
     public int GetFrequencyBudgetObjects(Ktg sourceItem)
     {
       // Takes the first later item of the same KtgTipus in list order, not the nearest by date.
-      // Returns 0 when there is none.
+      // Returns 0 when there is none. MonthsBetween takes the later date first.
       Ktg nextItem = this.FirstOrDefault(ktg => ktg.Esedekes > sourceItem.Esedekes && ktg.KtgTipus == sourceItem.KtgTipus);
       if (nextItem != null)
       {
-        return sourceItem.Esedekes.MonthsBetween(nextItem.Esedekes);
+        return nextItem.Esedekes.MonthsBetween(sourceItem.Esedekes);
       }
       return 0;
     }

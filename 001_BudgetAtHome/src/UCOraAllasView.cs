@@ -104,6 +104,17 @@ namespace BudgetAtHome
             k = 0;
             foreach (Ora ora in oraItems)
             {
+                // A new type closes the run of the previous one; a run of more than one meter gets
+                // its total column after its last meter.
+                if (l != ora.TipusId)
+                {
+                    if (k > 1)
+                        AddTipusColumn(l);
+                    k = 0;
+                }
+                k++;
+                l = ora.TipusId;
+
                 dtView.Columns.Add("ORA" + ora.Id, typeof(System.Decimal));
                 dtView.Columns.Add("ORADELTA" + ora.Id, typeof(System.Decimal));
                 dtView.Columns.Add("ORAPLUSMINUS" + ora.Id, typeof(System.Int32));
@@ -123,20 +134,6 @@ namespace BudgetAtHome
                 col.OptionsColumn.ReadOnly = true;
                 col.Visible = true;
                 gridViewOraAllas.Columns.Add(col);
-
-                // A total column is appended only when the meter type changes after more than one
-                // meter has been counted. The counter restarts at zero.
-                if ((l != ora.TipusId) && (k > 1))
-                {
-                    k = 0;
-                    AddTipusColumn(ora.TipusId);
-                }
-                else
-                {
-                    k++;
-                }
-                
-                l = ora.TipusId;
             }
 
             // Covers the last run of meters, which no type change closes inside the loop.
@@ -188,6 +185,7 @@ namespace BudgetAtHome
                 // A stored value of 0 means "no earlier reading". The first reading of a meter,
                 // and any reading of exactly 0, produces no delta.
                 ertek = 0;
+                delta = 0;
                 lastDelta = 0;
                 foreach (DataRow r2 in dtView.Rows)
                 {

@@ -29,7 +29,6 @@ namespace DevExpress.XtraBars.Ribbon
         /// <summary>The ribbon pages (RibbonPage tabs).</summary>
         public TabPageCollection Pages => TabPages;
         public RibbonPage SelectedPage { get => SelectedTab as RibbonPage; set => SelectedTab = value; }
-        public int MaxItemId { get; set; }
         void ISupportInitialize.BeginInit() { }
         void ISupportInitialize.EndInit() { }
     }
@@ -38,7 +37,6 @@ namespace DevExpress.XtraBars.Ribbon
     {
         readonly ToolStrip strip = new ToolStrip { Dock = DockStyle.Fill, GripStyle = ToolStripGripStyle.Hidden, LayoutStyle = ToolStripLayoutStyle.Flow };
         public RibbonPage() { Controls.Add(strip); Groups = new RibbonPageGroupCollection(this); }
-        public RibbonPage(string text) : this() { Text = text; }
         public RibbonPageGroupCollection Groups { get; }
 
         /// <summary>Rebuilds the strip: per visible group its caption, then its items' buttons.</summary>
@@ -69,7 +67,6 @@ namespace DevExpress.XtraBars.Ribbon
         string text = "";
         bool visible = true;
         public RibbonPageGroup() { ItemLinks.Changed = () => Page?.Rebuild(); }
-        public RibbonPageGroup(string text) : this() { this.text = text; }
         internal RibbonPage Page { get; set; }
         public string Name { get; set; }
         public string Text { get => text; set { text = value; Page?.Rebuild(); } }
@@ -162,7 +159,7 @@ namespace DevExpress.XtraBars.Ribbon
             (twice ? ItemDoubleClick : ItemClick)?.Invoke(this, new GalleryItemClickEventArgs(item));
     }
 
-    /// <summary>Lists the gallery's items (image and caption) in a list view; a click raises ItemClick, a double click ItemDoubleClick.</summary>
+    /// <summary>Lists the gallery's items (image and caption, else tag) in a list view; a click raises ItemClick, a double click ItemDoubleClick.</summary>
     public class GalleryControl : Panel, ISupportInitialize
     {
         readonly ListView list = new ListView { Dock = DockStyle.Fill, MultiSelect = false, HideSelection = false, View = View.LargeIcon };
@@ -171,15 +168,15 @@ namespace DevExpress.XtraBars.Ribbon
         {
             Gallery = new GalleryControlGallery(this);
             list.LargeImageList = images;
-            list.MouseClick += (s, e) => Click(e, false);
-            list.MouseDoubleClick += (s, e) => Click(e, true);
+            list.MouseClick += (s, e) => OnItemClick(e, false);
+            list.MouseDoubleClick += (s, e) => OnItemClick(e, true);
             Controls.Add(list);
         }
         public GalleryControlGallery Gallery { get; }
         public int DesignGalleryGroupIndex { get; set; }
         public int DesignGalleryItemIndex { get; set; }
 
-        void Click(MouseEventArgs e, bool twice)
+        void OnItemClick(MouseEventArgs e, bool twice)
         {
             if (list.GetItemAt(e.X, e.Y)?.Tag is GalleryItem item) Gallery.RaiseItemClick(item, twice);
         }
@@ -195,7 +192,7 @@ namespace DevExpress.XtraBars.Ribbon
         internal void AddView(GalleryItem item)
         {
             if (item.Image != null) images.Images.Add(item.Image);
-            item.View = list.Items.Add(new ListViewItem(Gallery.ShowItemText ? item.Caption : "", item.Image != null ? images.Images.Count - 1 : -1) { Tag = item });
+            item.View = list.Items.Add(new ListViewItem(!Gallery.ShowItemText ? "" : item.Caption != "" ? item.Caption : Convert.ToString(item.Tag), item.Image != null ? images.Images.Count - 1 : -1) { Tag = item });
             item.View.Selected = item.Checked;
         }
         void ISupportInitialize.BeginInit() { }

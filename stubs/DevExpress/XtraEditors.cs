@@ -49,6 +49,12 @@ namespace DevExpress.XtraEditors
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel();
         public FormBorderEffect FormBorderEffect { get; set; }
+        protected override void OnVisibleChanged(EventArgs e)
+        {
+            base.OnVisibleChanged(e);
+            // Mono leaves a form disabled when ShowDialog follows an earlier Show (the login form does so).
+            if (Visible && Modal) BeginInvoke((Action)(() => { Enabled = false; Enabled = true; }));
+        }
     }
 
     public class XtraUserControl : UserControl { }
@@ -575,8 +581,10 @@ namespace DevExpress.XtraEditors
             applying = false;
         }
         protected override void OnSizeChanged(EventArgs e) { base.OnSizeChanged(e); ApplyPosition(); }
-        void ISupportInitialize.BeginInit() { }
-        void ISupportInitialize.EndInit() { }
+        // The designer adds the panels' children before it sizes the control; Mono measures their anchors
+        // again when a layout resumes, so the panels stay suspended until the control has its size.
+        void ISupportInitialize.BeginInit() { Panel1.SuspendLayout(); Panel2.SuspendLayout(); }
+        void ISupportInitialize.EndInit() { Panel1.ResumeLayout(false); Panel2.ResumeLayout(false); }
     }
 
     /// <summary>A format rule: values meeting Condition against Expression take Appearance.</summary>

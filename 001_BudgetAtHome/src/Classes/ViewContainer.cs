@@ -94,6 +94,24 @@ namespace BudgetAtHome.Classes
         /// <summary>
         /// True only for vtHistoric and vt3Month.
         /// </summary>
+        public static UC1MonthView OneMonth
+        {
+            get
+            {
+                if (UC1MonthView.Current == null)
+                    new UC1MonthView();
+                return UC1MonthView.Current;
+            }
+        }
+        public static UCPivotView Pivot
+        {
+            get
+            {
+                if (UCPivotView.Current == null)
+                    new UCPivotView();
+                return UCPivotView.Current;
+            }
+        }
         public static bool InSet1(BudgetViewType viewType)
         {
             return (viewType == BudgetViewType.vtHistoric || viewType == BudgetViewType.vt3Month);
@@ -125,6 +143,8 @@ namespace BudgetAtHome.Classes
                 case BudgetViewType.vtMikorVettuk: { return WhenBuy; }
                 case BudgetViewType.vt3Month: { return ThreeMonth; }
                 case BudgetViewType.vtMegtakaritas: { return Savings; }
+                case BudgetViewType.vt1Month: { return OneMonth; }
+                case BudgetViewType.vtPivot: { return Pivot; }
             }
             return null;
         }

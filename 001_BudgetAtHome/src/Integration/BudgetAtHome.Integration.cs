@@ -81,7 +81,7 @@ public class MnbClient
 		try
 		{
 			var binding = new BasicHttpBinding(BasicHttpSecurityMode.None);
-			var endpointAddress = new EndpointAddress("http://www.mnb.hu/arfolyamok.asmx");
+			var endpointAddress = new EndpointAddress(Environment.GetEnvironmentVariable("MNB_SERVICE_URL") ?? System.Configuration.ConfigurationManager.AppSettings["MnbServiceUrl"]);
 			client = new MNBArfolyamServiceSoapClient(binding, endpointAddress);
 
 			// The query window starts three days back and widens to seven if either end falls on a
@@ -196,7 +196,7 @@ public class MnbClient
 			get
 			{
 				// Text that does not parse becomes 0, which the rate search skips.
-				if (!decimal.TryParse(RateValue, out decimal ret)) return 0;
+				if (!decimal.TryParse(RateValue, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.GetCultureInfo("hu-HU"), out decimal ret)) return 0;
 				return ret;
 			}
 		}
