@@ -1052,6 +1052,19 @@ namespace BudgetAtHome
 
         public void CultureChanged(string currentCulture)
         {
+            // Without a cache there is nothing to refresh, so the names are left untouched as
+            // well.
+            if (CacheClass.Current == null)
+                return;
+
+            // hu-HU selects the KI_HUN column and every other culture selects KI_ENG. The chosen
+            // column is copied into KI_MEGNEVEZES for all rows, with NULL stored as an empty
+            // string.
+            String newCulture = currentCulture == "hu-HU" ? "KI_HUN" : "KI_ENG";
+            RunSQL(String.Format("UPDATE KATEGORIAINDEX SET KI_MEGNEVEZES = COALESCE({0}, '');", newCulture));
+            // Only the category cache is refilled. dtKepIndex keeps its names until
+            // ReloadFoKategoria runs.
+            CacheClass.Current.FillCacheWithCheck<FbModel.Kategoria>();
         }
 
         /// <summary>

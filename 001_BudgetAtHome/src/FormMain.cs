@@ -738,7 +738,7 @@ namespace BudgetAtHome
     /// <summary>
     /// The dialogs close without a result, so the cache and the view are reloaded after each.
     /// </summary>
-    private void RefreshAfterDialog()
+    public void RefreshAfterDialog()
     {
       DbCache.Current.RefreshAllDataList();
       this.RefreshActualView();

@@ -537,11 +537,14 @@ namespace BudgetAtHome
 
 		private void Save()
 		{
-			var trans = BudgetAtHome.DataModule.Current.dbConn.BeginTransaction(System.Data.IsolationLevel.ReadCommitted);
 			if (this.obj == null)
 			{
 				this.obj = new BudgetAtHome.FbModel.Megtakaritas();
 			}
+
+			// Begun after the new object is made: its constructor may read the person cache, which cannot
+			// start its own read while this transaction is open on the connection.
+			var trans = BudgetAtHome.DataModule.Current.dbConn.BeginTransaction(System.Data.IsolationLevel.ReadCommitted);
 
 			this.obj.SzemelyId = this.SelectedSzemelyId;
 			this.obj.BSzlaId = this.SelectedBSzlaId;

@@ -56,10 +56,12 @@ namespace BudgetAtHome
             ThreeMonthSum prevMonthSum = new();
             ThreeMonthSum wholeYearSum = new();
             DateTime monthTo = BudgetAtHomeDesktop.Common.Functions.GetHonapVege(DateTime.Today);
+            // A longer range (jump to day sets half a year) is cut to the month of MainDFrom.
+            MainDTo = BudgetAtHomeDesktop.Common.Functions.GetHonapVege(MainDFrom);
             base.RefreshView();
 
-            currentMonthSum.Calculate(monthTo, BudgetAtHomeDesktop.Common.Functions.GetHonapVege(monthTo));
-            prevMonthSum.Calculate(MainDFrom, BudgetAtHomeDesktop.Common.Functions.GetHonapVege(MainDFrom));
+            currentMonthSum.Calculate(MainDFrom, BudgetAtHomeDesktop.Common.Functions.GetHonapVege(MainDFrom));
+            prevMonthSum.Calculate(MainDFrom.AddMonths(-1), BudgetAtHomeDesktop.Common.Functions.GetHonapVege(MainDFrom.AddMonths(-1)));
 
             wholeYearSum.Calculate(BudgetAtHomeDesktop.Common.Functions.GetEvEleje(monthTo), BudgetAtHomeDesktop.Common.Functions.GetEvVege(monthTo));
 

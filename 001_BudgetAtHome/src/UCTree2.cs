@@ -136,7 +136,7 @@ namespace BudgetAtHome
             FormUjEgyenleg formUjEgyenleg = new FormUjEgyenleg();
             formUjEgyenleg.InitForm(egyenleg);
             formUjEgyenleg.ShowDialog();
-            RefreshAfterDialog();
+            FormMain.Current.RefreshAfterDialog();
         }
 
         /// <summary>
@@ -150,7 +150,7 @@ namespace BudgetAtHome
             FormKtgBefizet formKtgBefizet = new FormKtgBefizet();
             formKtgBefizet.InitForm(ktg, FormOpenMode.omEdit, pBelsoMod);
             formKtgBefizet.ShowDialog();
-            RefreshAfterDialog();
+            FormMain.Current.RefreshAfterDialog();
         }
 
         /// <summary>
@@ -175,7 +175,7 @@ namespace BudgetAtHome
             {
                 DataModule.Current.DeleteKtgVagyEgyenleg(cell);
             }
-            RefreshAfterDialog();
+            FormMain.Current.RefreshAfterDialog();
         }
 
         /// <summary>
@@ -187,7 +187,7 @@ namespace BudgetAtHome
             if (ktg == null || !BudgetFunctions.Confirm(Localization.Current.Get("$$ConfirmDeletion"), 2))
                 return;
             DataModule.Current.DeleteAllBudgetObjectFromThis(ktg);
-            RefreshAfterDialog();
+            FormMain.Current.RefreshAfterDialog();
         }
 
         /// <summary>
@@ -199,7 +199,7 @@ namespace BudgetAtHome
             if (ktg == null || !BudgetFunctions.Confirm(Localization.Current.Get("$$ConfirmDeletion"), 2))
                 return;
             DataModule.Current.DeleteFullKtgTipusId(ktg.KtgTipus);
-            RefreshAfterDialog();
+            FormMain.Current.RefreshAfterDialog();
         }
 
         public override void InitForm()
@@ -550,12 +550,6 @@ namespace BudgetAtHome
         private static Egyenleg GetEgyenleg(BudgetCell cell)
         {
             return DbCache.Current.egyenlegList.FirstOrDefault(egy => egy.Id == cell.KtgIds[0]);
-        }
-
-        private static void RefreshAfterDialog()
-        {
-            DbCache.Current.RefreshAllDataList();
-            FormMain.Current.RefreshActualView();
         }
 
         private static string GetCellText(object value, ColType colType)

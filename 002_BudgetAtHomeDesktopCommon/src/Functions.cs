@@ -706,7 +706,7 @@ namespace BudgetAtHomeDesktop.Common
         "Charset=WIN1250;" +
         "Role=;" +
         "Connection lifetime=15;" +
-        "Pooling=true;" +
+        "Pooling=false;" +
         "MinPoolSize=0;" +
         "MaxPoolSize=50;" +
         "Packet Size=8192;" +

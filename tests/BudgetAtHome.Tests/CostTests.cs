@@ -37,11 +37,20 @@ public class CostTests
 
     /// <summary>
     /// A fresh database with its first user, the main window and the loaded cache, in Hungarian.
+    /// As TestDatabase.Open, but clearing only the previous connection's pool: ClearAllPools can
+    /// spin for ever under Mono.
     /// </summary>
     static DataModule Open()
     {
         Localization.Current.CurrentCulture = "hu-HU";
-        var dm = TestDatabase.Open();
+        var previous = DataModule.Current?.dbConn;
+        if (previous != null)
+        {
+            previous.Close();
+            FbConnection.ClearPool(previous);
+        }
+        File.Copy(Functions.GetEmptyDbName(), Functions.GetDbName(), true);
+        var dm = new DataModule();
         dm.InsertDefaultUser();
         new FormMain();
         DbCache.Current.RefreshAllDataList();

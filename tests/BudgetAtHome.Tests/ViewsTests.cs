@@ -108,6 +108,7 @@ public class ViewsTests
     static FormMain MainWindow(DataModule dm)
     {
         var main = new FormMain();
+        main.Show();
         main.FirstInit(dm.FirstSzemelyId);
         main.ViewAllMode = true;
         return main;
@@ -391,11 +392,11 @@ public class ViewsTests
         var rows = Field<XtraScrollableControl>(form, "scrollControl").Controls.OfType<UCOraAllasRogz>().ToList();
         Assert.Equal(new[] { System.Drawing.Color.Transparent, System.Drawing.Color.MistyRose }, rows.Select(r => r.BackColor).ToArray());
 
-        // Twice in one form, or without a reading, is refused before the database is asked.
+        // Twice in one form, or without a meter, is refused before the database is asked.
         FillRow(form, 1, new DateTime(2026, 1, 31), 20m);
         Field<ComboBoxEdit>(rows[1], "cbOra").SelectedIndex = 2;
         Assert.Equal(new[] { Localization.Current.Get("$$SetSameDataTwice") }, Answering(() => Call(form, "btnOK_Click", null, EventArgs.Empty)));
-        Field<CalcEdit>(rows[0], "ceOraAllas").EditValue = null;
+        Field<ComboBoxEdit>(rows[0], "cbOra").SelectedIndex = -1;
         Assert.Equal(new[] { Localization.Current.Get("$$IncompleteInputData") }, Answering(() => Call(form, "btnOK_Click", null, EventArgs.Empty)));
         Assert.Equal(1, Convert.ToInt32(DataModule.Current.GetDataTableBySql("SELECT COUNT(*) FROM ORAALLAS").Rows[0][0]));
     }
@@ -460,7 +461,7 @@ public class ViewsTests
 
         Answering(() => Call(main, "biExportXlsx_ItemClick", null, null), savePath: path);
 
-        string file = File.ReadAllText(path);
+        string file = System.Net.WebUtility.HtmlDecode(File.ReadAllText(path));
         File.Delete(path);
         Assert.Contains("Villany (1 tétel)</td>", file);
         Assert.Contains("<td>" + DbCache.Current.szemelyList.GetSzemelyObjectById(peter).Nev + "</td>", file);

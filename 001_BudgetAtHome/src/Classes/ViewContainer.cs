@@ -91,9 +91,6 @@ namespace BudgetAtHome.Classes
                 return UCMegtakaritasView.Current;
             }
         }
-        /// <summary>
-        /// True only for vtHistoric and vt3Month.
-        /// </summary>
         public static UC1MonthView OneMonth
         {
             get
@@ -112,6 +109,9 @@ namespace BudgetAtHome.Classes
                 return UCPivotView.Current;
             }
         }
+        /// <summary>
+        /// True only for vtHistoric and vt3Month.
+        /// </summary>
         public static bool InSet1(BudgetViewType viewType)
         {
             return (viewType == BudgetViewType.vtHistoric || viewType == BudgetViewType.vt3Month);

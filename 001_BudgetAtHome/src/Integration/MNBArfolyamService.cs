@@ -55,7 +55,9 @@ namespace BudgetAtHome.Integration
 
         public www.mnb.hu.webservices.GetExchangeRatesResponseBody GetExchangeRates(www.mnb.hu.webservices.GetExchangeRatesRequestBody body)
         {
-            return Channel.GetExchangeRates(new www.mnb.hu.webservices.GetExchangeRatesRequest { Body = body }).Body;
+            // Called on a pool thread: Mono's WCF client can hang when called on a thread that has the
+            // WinForms synchronization context, as the dialogs' event handlers are.
+            return System.Threading.Tasks.Task.Run(() => Channel.GetExchangeRates(new www.mnb.hu.webservices.GetExchangeRatesRequest { Body = body })).Result.Body;
         }
     }
 }

@@ -1,0 +1,278 @@
+using System.Diagnostics;
+using System.Net;
+using System.Net.Sockets;
+using System.Reflection;
+using Amazon.DynamoDBv2;
+using Amazon.DynamoDBv2.Model;
+using Amazon.Runtime;
+using BudgetAtHome.Classes;
+using BudgetAtHome.Controls;
+using DevExpress.XtraBars.Ribbon;
+using DevExpress.XtraEditors;
+using DevExpress.XtraGrid;
+
+namespace BudgetAtHome.Tests;
+
+/// <summary>
+/// Settings dialog, persons, main categories and categories, the language switch and the phone sync.
+/// The dialogs are driven through their own fields and handlers, as a click would.
+/// </summary>
+public class SettingsTests
+{
+    static T Field<T>(object owner, string name) =>
+        (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
+
+    static void Call(object owner, string name, params object[] args) =>
+        owner.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(owner, args);
+
+    static DataRow[] Rows(object gridOwner, string gridName) =>
+        ((DataTable)Field<GridControl>(gridOwner, gridName).DataSource).Rows.Cast<DataRow>().ToArray();
+
+    /// <summary>
+    /// A fresh database with its first user and the main window, which the dialogs call back.
+    /// </summary>
+    static DataModule OpenWithMainWindow()
+    {
+        var dm = TestDatabase.Open();
+        dm.InsertDefaultUser();
+        new FormMain();
+        return dm;
+    }
+
+    [Fact]
+    public void SettingsDialogSavesEveryTabAndOpensWithThem()
+    {
+        var dm = OpenWithMainWindow();
+        var form = new FormSettings();
+        Field<CheckEdit>(form, "checkDisableSkin").Checked = true;
+        Field<CheckEdit>(form, "checkUpdates").Checked = false;
+        Field<CheckEdit>(form, "checkEves3").Checked = true;
+        Field<CheckEdit>(form, "checkEgyenlegSor3").Checked = true;
+        Field<CheckEdit>(form, "checkGongy").Checked = false;
+        Field<CheckEdit>(form, "checkCompleteProgress").Checked = false;
+        Field<CheckEdit>(form, "checkShowHighCosts").Checked = true;
+        Field<TrackBarControl>(form, "trackBarHighCostsRate").Value = 80;
+        Field<CheckEdit>(form, "checkShowGhostItem").Checked = true;
+        Field<SpinEdit>(form, "spinOccasional").Value = 6;
+        Field<CheckEdit>(form, "checkSzemelyEgymas").Checked = true;
+        Field<CheckEdit>(form, "checkJelszoNelkul").Checked = false;
+        Field<CheckEdit>(form, "checkPhoneKezi").Checked = true;
+
+        Assert.True(form.SaveSettings());
+        dm.LoadSettings();
+
+        var s = dm.Settings;
+        Assert.True(s.DisableSkin);
+        Assert.False(s.CheckUpdates);
+        Assert.Equal(2, s.Evesnezet);
+        Assert.Equal(2, s.EvesnezetEgyenlegSor);
+        Assert.False(s.Gongyolt);
+        Assert.False(s.ShowProgress);
+        Assert.True(s.ShowHighCosts);
+        Assert.Equal(80, s.HighCostsRate);
+        Assert.True(s.ShowGhostItems);
+        Assert.Equal(6, s.GhostItemsMonths);
+        Assert.True(s.SzemelyekEgymastLatjak);
+        Assert.False(s.Jelszonelkul);
+        Assert.False(s.PhoneAutoSync);
+
+        var again = new FormSettings();
+        Assert.True(Field<CheckEdit>(again, "checkEves3").Checked);
+        Assert.False(Field<CheckEdit>(again, "checkEves2").Checked);
+        Assert.True(Field<CheckEdit>(again, "checkEgyenlegSor3").Checked);
+        Assert.False(Field<CheckEdit>(again, "checkEgyenlegSor2").Checked);
+        Assert.Equal(80, Field<TrackBarControl>(again, "trackBarHighCostsRate").Value);
+        Assert.True(Field<SpinEdit>(again, "spinOccasional").Enabled);
+        Assert.True(Field<CheckEdit>(again, "checkPhoneKezi").Checked);
+        Assert.False(Field<CheckEdit>(again, "checkPhoneAuto").Checked);
+    }
+
+    [Fact]
+    public void PersonIsAddedEditedAndDeletedFromTheUsersTab()
+    {
+        var dm = OpenWithMainWindow();
+        var add = new FormSzemelySzerk();
+        add.InitForm(-1, FormOpenMode.omInsert, true);
+        Field<TextEdit>(add, "eNev").Text = "Anna";
+        Field<CheckEdit>(add, "ce2").Checked = true;
+        Assert.True(add.Check());
+        Assert.True(add.SaveForm());
+
+        var row = Assert.Single(Rows(new FormSettings(), "gridSzemely"), r => (string)r["SZ_NEV"] == "Anna");
+        int id = Convert.ToInt32(row["SZ_ID"]);
+        var accounts = new BSzlaList();
+        accounts.RefreshList();
+        Assert.Contains(accounts, a => a.SzemelyId == id && a.Deviza == "HUF");
+
+        var edit = new FormSzemelySzerk();
+        edit.InitForm(id, FormOpenMode.omEdit, false);
+        Assert.Equal("Anna", Field<TextEdit>(edit, "eNev").Text);
+        Assert.True(Field<CheckEdit>(edit, "ce2").Checked);
+        Field<TextEdit>(edit, "eNev").Text = "Anna Kovács";
+        Field<TextEdit>(edit, "ePass1").Text = "titok";
+        Field<TextEdit>(edit, "ePass2").Text = "titok";
+        Assert.True(edit.Check());
+        Assert.True(edit.SaveForm());
+
+        var reopened = new FormSzemelySzerk();
+        reopened.InitForm(id, FormOpenMode.omEdit, false);
+        Assert.Equal("Anna Kovács", Field<TextEdit>(reopened, "eNev").Text);
+        Assert.Equal("titok", Field<TextEdit>(reopened, "ePass1").Text);
+        Assert.Equal(2, dm.SzemelyCount);
+
+        Assert.True(dm.DeleteUser(id));
+        Assert.Equal(1, dm.SzemelyCount);
+        Assert.DoesNotContain(Rows(new FormSettings(), "gridSzemely"), r => Convert.ToInt32(r["SZ_ID"]) == id);
+    }
+
+    [Fact]
+    public void MainCategoryAndCategoryAreEditedAndDeletedInTheSettingsLists()
+    {
+        var dm = OpenWithMainWindow();
+        var add = new FormFoKatSzerk();
+        add.InitForm(FormOpenMode.omInsert, 0, 0);
+        Field<TextEdit>(add, "eMegnevezes").Text = "Nyaralás";
+        var icons = Field<GalleryItemGroup>(add, "groupMain");
+        Call(add, "galleryControlGallery1_ItemClick", null, new GalleryItemClickEventArgs(icons.Items[5]));
+        Call(add, "btnOK_Click", null, EventArgs.Empty);
+        Assert.Equal(System.Windows.Forms.DialogResult.OK, add.DialogResult);
+
+        var mainList = new UCListaKategoria();
+        mainList.Init(ListaKategoriaNezet.Main);
+        var main = Assert.Single(Rows(mainList, "gridLista"), r => (string)r["MEGNEVEZES"] == "Nyaralás");
+        long mainId = (long)main["ID"];
+
+        var editMain = new FormFoKatSzerk();
+        editMain.InitForm(FormOpenMode.omEdit, mainId, 0);
+        Assert.True(Field<GalleryItemGroup>(editMain, "groupMain").Items[5].Checked);
+        Field<TextEdit>(editMain, "eMegnevezes").Text = "Utazás";
+        Call(editMain, "btnOK_Click", null, EventArgs.Empty);
+        Assert.Equal("Utazás", dm.GetKepIndexNev((int)mainId));
+
+        // A category of planned costs is moved under the new main category.
+        int kategoria = TestDatabase.AddCategory("Szállás", (int)KtgFoTipusok.TervezhetoKtg);
+        var editCategory = new FormFoKatSzerk();
+        editCategory.InitForm(FormOpenMode.omEdit, kategoria, 1);
+        var mains = Field<GalleryItemGroup>(editCategory, "groupMain");
+        Call(editCategory, "galleryControlGallery1_ItemClick", null,
+            new GalleryItemClickEventArgs(mains.Items.Single(i => Convert.ToInt64(i.Tag) == mainId)));
+        Call(editCategory, "btnOK_Click", null, EventArgs.Empty);
+        var list = new UCListaKategoria();
+        list.Init(ListaKategoriaNezet.Detail);
+        var category = Assert.Single(Rows(list, "gridLista"), r => (long)r["ID"] == kategoria);
+        Assert.Equal("Utazás", category["FOKATEGORIA"]);
+
+        // Deleting the main category takes its categories and their costs with it.
+        var bszla = new BSzlaList();
+        bszla.RefreshList();
+        TestDatabase.AddKtg(kategoria, (int)KtgFoTipusok.TervezhetoKtg, dm.FirstSzemelyId, bszla[0].Id, 30000m, new DateTime(2026, 7, 1), paid: false);
+        Assert.True(dm.DeleteFoKategoria(mainId));
+        dm.ReloadFoKategoria();
+        mainList.Init(ListaKategoriaNezet.Main);
+        Assert.DoesNotContain(Rows(mainList, "gridLista"), r => (long)r["ID"] == mainId);
+        list.Init(ListaKategoriaNezet.Detail);
+        Assert.DoesNotContain(Rows(list, "gridLista"), r => (long)r["ID"] == kategoria);
+        Assert.Empty(dm.GetSyncList());
+    }
+
+    [Fact]
+    public void LanguageSwitchRenamesTheMainCategoriesAndRefreshesTheCache()
+    {
+        var dm = TestDatabase.Open();
+        try
+        {
+            Localization.Current.CurrentCulture = "en-US";
+            Assert.Equal("Settings", Localization.Current.Get("$$Settings"));
+            Assert.Equal("Home", ((FbModel.Kategoria)CacheClass.Current.GetFromCache(typeof(FbModel.Kategoria), 1)).Megnevezes);
+            dm.ReloadFoKategoria();
+            Assert.Equal("Home", dm.GetKepIndexNev(1));
+
+            Localization.Current.CurrentCulture = "hu-HU";
+            Assert.Equal("Lakás", ((FbModel.Kategoria)CacheClass.Current.GetFromCache(typeof(FbModel.Kategoria), 1)).Megnevezes);
+        }
+        finally
+        {
+            Localization.Current.CurrentCulture = "hu-HU";
+        }
+    }
+
+    [Fact]
+    public async Task PhoneSyncUploadsTheCostsToDynamoDb()
+    {
+        var dm = TestDatabase.Open();
+        dm.InsertDefaultUser();
+        var bszla = new BSzlaList();
+        bszla.RefreshList();
+        int person = dm.FirstSzemelyId;
+        int kategoria = TestDatabase.AddCategory("Villany", (int)KtgFoTipusok.EsetiKtg);
+        TestDatabase.AddKtg(kategoria, (int)KtgFoTipusok.EsetiKtg, person, bszla[0].Id, 12500m, new DateTime(2026, 3, 10), paid: true);
+        TestDatabase.AddKtg(kategoria, (int)KtgFoTipusok.EsetiKtg, person, bszla[0].Id, 8000m, new DateTime(2026, 4, 10), paid: false);
+        var costs = dm.GetSyncList();
+
+        using var dynamo = Dynalite.Start();
+        var creds = new BasicAWSCredentials("test", "test");
+        var admin = new AmazonDynamoDBClient(creds, Amazon.RegionEndpoint.EUCentral1);
+        await admin.CreateTableAsync(new CreateTableRequest
+        {
+            TableName = "Costs",
+            KeySchema = new List<KeySchemaElement> { new KeySchemaElement("CostsKey", KeyType.HASH), new KeySchemaElement("CostsSortKey", KeyType.RANGE) },
+            AttributeDefinitions = new List<AttributeDefinition> { new AttributeDefinition("CostsKey", ScalarAttributeType.S), new AttributeDefinition("CostsSortKey", ScalarAttributeType.S) },
+            ProvisionedThroughput = new ProvisionedThroughput(5, 5),
+        });
+
+        var sync = new BudgetAtHomeDesktop.Common.DynamoDbSync.DynamoDbSync(creds) { ClientGuid = "client1" };
+        int remaining = -1;
+        sync.OnSyncStatus += (s, e) => remaining = e.remainingItems;
+        await sync.BatchWriteAsync(costs);
+
+        Assert.Equal(0, remaining);
+        var items = (await admin.ScanAsync(new ScanRequest("Costs"))).Items;
+        Assert.Equal(costs.Count, items.Count);
+        var paid = items.Single(i => i["CostsKey"].S == $"client1_{costs[0].KtgId}");
+        Assert.Equal("-12500", paid["Amount"].N);
+        Assert.Equal("Villany", paid["CostTypeName"].S);
+        Assert.Equal("EsetiKtg", paid["CostType"].S);
+        Assert.True(paid["AmountDetails"].M["IsPaid"].BOOL);
+        Assert.False(items.Single(i => i["CostsKey"].S == $"client1_{costs[1].KtgId}")["AmountDetails"].M["IsPaid"].BOOL);
+    }
+
+    /// <summary>
+    /// A local DynamoDB (npm package dynalite, installed in tests/dynalite by scripts/install.sh) on a
+    /// free loopback port; the AWS SDK is pointed at it through its endpoint environment variable.
+    /// </summary>
+    sealed class Dynalite : IDisposable
+    {
+        readonly Process process;
+
+        Dynalite(Process process) { this.process = process; }
+
+        public static Dynalite Start()
+        {
+            var dir = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory);
+            while (!Directory.Exists(Path.Combine(dir.FullName, "dynalite", "node_modules")))
+                dir = dir.Parent;
+            string cli = Path.Combine(dir.FullName, "dynalite", "node_modules", "dynalite", "cli.js");
+            var listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            int port = ((IPEndPoint)listener.LocalEndpoint).Port;
+            listener.Stop();
+            var process = Process.Start(new ProcessStartInfo("node", $"\"{cli}\" --host 127.0.0.1 --port {port} --createTableMs 0")
+            {
+                UseShellExecute = false,
+                RedirectStandardOutput = true,
+            });
+            if (!process.StandardOutput.ReadLine().Contains("listening"))
+                throw new InvalidOperationException("dynalite did not start");
+            Environment.SetEnvironmentVariable("AWS_ENDPOINT_URL_DYNAMODB", $"http://127.0.0.1:{port}");
+            return new Dynalite(process);
+        }
+
+        public void Dispose()
+        {
+            Environment.SetEnvironmentVariable("AWS_ENDPOINT_URL_DYNAMODB", null);
+            process.Kill();
+            process.WaitForExit();
+            process.Dispose();
+        }
+    }
+}
