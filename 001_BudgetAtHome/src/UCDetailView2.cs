@@ -756,7 +756,8 @@ namespace BudgetAtHome
                 // SelectedCategories. An id with no matching items gets no series.
                 foreach (int tag in SelectedCategories)
                 {
-                    Series serLineDiagram = new Series(DataModule.Current.GetKepIndexNev(tag), ViewType.Spline);
+                    // In detailed mode the tags are categories (KtgTipus), not main categories.
+                    Series serLineDiagram = new Series(cbReszletesKategoria.Checked ? DbCache.Current.ktgList.FirstOrDefault(k => k.KtgTipus == tag)?.KtgTipusNev : DataModule.Current.GetKepIndexNev(tag), ViewType.Spline);
                     serLineDiagram.ArgumentScaleType = ScaleType.DateTime;
                     serLineDiagram.ValueScaleType = ScaleType.Numerical;
                     serLineDiagram.CrosshairLabelPattern = "{S}: {V:" + Localization.Current.CurrFormat + "}";

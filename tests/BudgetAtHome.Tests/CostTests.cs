@@ -49,7 +49,8 @@ public class CostTests
             previous.Close();
             FbConnection.ClearPool(previous);
         }
-        File.Copy(Functions.GetEmptyDbName(), Functions.GetDbName(), true);
+        File.Delete(Functions.GetDbName());
+        File.Copy(Functions.GetEmptyDbName(), Functions.GetDbName());
         var dm = new DataModule();
         dm.InsertDefaultUser();
         new FormMain();

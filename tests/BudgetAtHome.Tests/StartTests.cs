@@ -339,17 +339,3 @@ public class StartTests
         Assert.DoesNotContain("Anna", Rows(main).Keys);
     }
 }
-public class H3TmpWait
-{
-    [Fact]
-    public void Tmp()
-    {
-        var dm = TestDatabase.Open(); dm.InsertDefaultUser();
-        var main = new FormMain(); main.FirstInit(dm.FirstSzemelyId); main.Show();
-        main.ShowWaitForm(); main.ShowWaitForm(); main.ChangeWaitFormCaption("Betöltés...");
-        var end = DateTime.Now.AddSeconds(4); while (DateTime.Now < end) { Application.DoEvents(); Thread.Sleep(50); }
-        main.HideWaitForm(); main.HideWaitForm();
-        end = DateTime.Now.AddSeconds(2); while (DateTime.Now < end) { Application.DoEvents(); Thread.Sleep(50); }
-        main.Close();
-    }
-}

@@ -202,6 +202,14 @@ public class ViewsTests
         // The pie has one slice per main category.
         Call(view, "btnDiagram1_Click", Field<CheckButton>(view, "btnDiagram3"), EventArgs.Empty);
         Assert.Equal(new[] { "Élelmiszer", "Fizetés", "Rezsi" }, chart.Series[0].Points.Select(p => (string)p.Argument).OrderBy(a => a).ToArray());
+
+        // With detailed categories the separate lines are the categories.
+        Field<XtraScrollableControl>(view, "xtraScroll").Controls.OfType<CheckButton>().First().Checked = false;
+        Field<CheckButton>(view, "cbReszletesKategoria").Checked = true;
+        Field<XtraScrollableControl>(view, "xtraScroll").Controls.OfType<CheckButton>().First().Checked = true;
+        Call(view, "btnDiagram1_Click", Field<CheckButton>(view, "btnDiagram2"), EventArgs.Empty);
+        Assert.Equal(new[] { "Bevásárlás", "Fizetés", "Villany" }, chart.Series.Select(s => s.Name).ToArray());
+        Assert.Equal(-12000, chart.Series[2].Points[1].Value);
     }
 
     [Fact]
