@@ -3,7 +3,7 @@
 # server) and the libfbembed.so name that FirebirdClient loads for the embedded engine.
 set -eu
 need=()
-for p in mono-complete xvfb xauth firebird3.0-server firebird3.0-utils libfbclient2; do
+for p in mono-complete xvfb xauth xdg-utils firebird3.0-server firebird3.0-utils libfbclient2; do
   dpkg -s "$p" >/dev/null 2>&1 || need+=("$p")
 done
 if [ ${#need[@]} -gt 0 ]; then

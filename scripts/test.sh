@@ -3,6 +3,8 @@
 set -eu
 cd "$(dirname "$0")/.."
 bash scripts/install.sh
+# A lock folder of this run's own, so an embedded Firebird left hanging elsewhere can't block it.
+export FIREBIRD_LOCK=$(mktemp -d)
 dotnet build tests/BudgetAtHome.Tests/BudgetAtHome.Tests.csproj -nologo -v q -clp:ErrorsOnly
 runner=$(ls ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe)
 out=tests/BudgetAtHome.Tests/bin/Debug/net48

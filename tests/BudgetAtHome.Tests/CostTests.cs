@@ -168,13 +168,13 @@ public class CostTests
     public void PlannedIncomeEveryThreeMonthsOpenEndedKeepsTheDayAndMarksTheCategory()
     {
         var dm = Open();
-        var form = SavePlanned(KtgFoTipusok.TervezhetoBevetel, "Osztalék", new DateTime(2026, 1, 30), 0, 3, 5000m);
+        var form = SavePlanned(KtgFoTipusok.TervezhetoBevetel, "Osztalék", new DateTime(2025, 8, 30), 0, 3, 5000m);
 
         var items = Items("Osztalék");
         Assert.Equal(121, items.Count);
-        Assert.Equal(new DateTime(2026, 4, 30), items[1].Esedekes);
-        Assert.Equal(new DateTime(2026, 7, 30), items[2].Esedekes);
-        Assert.Equal(new DateTime(2056, 1, 30), items[120].Esedekes);
+        Assert.Equal(new DateTime(2026, 2, 28), items[2].Esedekes);
+        Assert.Equal(new DateTime(2026, 5, 30), items[3].Esedekes);
+        Assert.Equal(new DateTime(2055, 8, 30), items[120].Esedekes);
         Assert.All(items, k => Assert.Equal(5000, k.ValosErtek));
         Assert.True(items[0].IsmeretlenHossz);
         Assert.Equal(string.Empty, Field<LabelControl>(form, "lOsszesen").Text);

@@ -310,10 +310,12 @@ public class ViewsTests
     }
 
     /// <summary>
-    /// No screen creates meters, so the test inserts them.
+    /// No screen creates meters: the test puts its own in place of the seeded ones, two of one type.
     /// </summary>
     static void AddMeters()
     {
+        Exec("DELETE FROM ORA");
+        Exec("ALTER SEQUENCE GEN_ORA_ID RESTART WITH 0");
         Exec("INSERT INTO ORA (O_TIPUSID, O_ORASZAM, O_MEGNEVEZES, O_MERTEKEGYSEG, O_SORREND) VALUES (1, 'V1', 'Villany nappali', 'kWh', 1)");
         Exec("INSERT INTO ORA (O_TIPUSID, O_ORASZAM, O_MEGNEVEZES, O_MERTEKEGYSEG, O_SORREND) VALUES (1, 'V2', 'Villany éjszakai', 'kWh', 2)");
         Exec("INSERT INTO ORA (O_TIPUSID, O_ORASZAM, O_MEGNEVEZES, O_MERTEKEGYSEG, O_SORREND) VALUES (2, 'G1', 'Gáz', 'm3', 3)");
