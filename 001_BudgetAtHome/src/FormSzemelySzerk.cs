@@ -155,9 +155,6 @@ namespace BudgetAtHome {
                     DialogResult = DialogResult.None;
                     FormMain.Current.Aborting = true;
                     FormMain.Current.Close();
-                    // Mono closes neither the main window under these modal dialogs nor the
-                    // dialogs with it, so the program is ended here.
-                    Environment.Exit(0);
                 } else {
                     DialogResult = DialogResult.OK;
                 }

@@ -2,6 +2,7 @@ using System.Diagnostics;
 using System.Net;
 using System.Net.Sockets;
 using System.Reflection;
+using System.Windows.Forms;
 using Amazon.DynamoDBv2;
 using Amazon.DynamoDBv2.Model;
 using Amazon.Runtime;
@@ -25,17 +26,41 @@ public class SettingsTests
     static void Call(object owner, string name, params object[] args) =>
         owner.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(owner, args);
 
+    static void Click(object form, string button) => Call(form, button + "_Click", null, EventArgs.Empty);
+
+    /// <summary>
+    /// Runs the action while a timer answers OK to each window it opens (message box, confirmation);
+    /// returns their captions.
+    /// </summary>
+    static List<string> AnsweringWindows(Action action)
+    {
+        var before = Application.OpenForms.Cast<Form>().ToList();
+        var seen = new List<string>();
+        using var timer = new System.Windows.Forms.Timer { Interval = 100 };
+        timer.Tick += (s, e) =>
+        {
+            foreach (var f in Application.OpenForms.Cast<Form>().Except(before).Where(f => f.Visible).ToList())
+            {
+                seen.Add(f.Text);
+                f.DialogResult = DialogResult.OK;
+            }
+        };
+        timer.Start();
+        action();
+        return seen;
+    }
+
     static DataRow[] Rows(object gridOwner, string gridName) =>
         ((DataTable)Field<GridControl>(gridOwner, gridName).DataSource).Rows.Cast<DataRow>().ToArray();
 
     /// <summary>
-    /// A fresh database with its first user and the main window, which the dialogs call back.
+    /// A fresh database with its first user logged in to the main window, which the dialogs call back.
     /// </summary>
     static DataModule OpenWithMainWindow()
     {
         var dm = TestDatabase.Open();
         dm.InsertDefaultUser();
-        new FormMain();
+        new FormMain().FirstInit(dm.FirstSzemelyId);
         return dm;
     }
 
@@ -58,8 +83,9 @@ public class SettingsTests
         Field<CheckEdit>(form, "checkJelszoNelkul").Checked = false;
         Field<CheckEdit>(form, "checkPhoneKezi").Checked = true;
 
-        Assert.True(form.SaveSettings());
-        dm.LoadSettings();
+        Assert.Equal(new[] { "BudgetAtHome" }, AnsweringWindows(() => Click(form, "btnOK")));
+        Assert.Equal(DialogResult.OK, form.DialogResult);
+        Assert.False(Field<DevExpress.XtraBars.Ribbon.RibbonPageGroup>(FormMain.Current, "ribbonPGTheme").Visible);
 
         var s = dm.Settings;
         Assert.True(s.DisableSkin);
@@ -95,8 +121,8 @@ public class SettingsTests
         add.InitForm(-1, FormOpenMode.omInsert, true);
         Field<TextEdit>(add, "eNev").Text = "Anna";
         Field<CheckEdit>(add, "ce2").Checked = true;
-        Assert.True(add.Check());
-        Assert.True(add.SaveForm());
+        Assert.Empty(AnsweringWindows(() => Click(add, "btnOK")));
+        Assert.Equal(DialogResult.OK, add.DialogResult);
 
         var row = Assert.Single(Rows(new FormSettings(), "gridSzemely"), r => (string)r["SZ_NEV"] == "Anna");
         int id = Convert.ToInt32(row["SZ_ID"]);
@@ -111,18 +137,44 @@ public class SettingsTests
         Field<TextEdit>(edit, "eNev").Text = "Anna Kovács";
         Field<TextEdit>(edit, "ePass1").Text = "titok";
         Field<TextEdit>(edit, "ePass2").Text = "titok";
-        Assert.True(edit.Check());
-        Assert.True(edit.SaveForm());
+        Assert.Empty(AnsweringWindows(() => Click(edit, "btnOK")));
 
         var reopened = new FormSzemelySzerk();
         reopened.InitForm(id, FormOpenMode.omEdit, false);
         Assert.Equal("Anna Kovács", Field<TextEdit>(reopened, "eNev").Text);
         Assert.Equal("titok", Field<TextEdit>(reopened, "ePass1").Text);
-        Assert.Equal(2, dm.SzemelyCount);
 
-        Assert.True(dm.DeleteUser(id));
+        // OK in the settings adds the show-all button to the login button, as there are two persons now.
+        AnsweringWindows(() => Click(new FormSettings(), "btnOK"));
+        Assert.Equal(2, Field<DevExpress.XtraBars.Ribbon.RibbonPageGroup>(FormMain.Current, "ribbonPGUser").ItemLinks.Count);
+
+        Assert.Single(AnsweringWindows(() => Click(reopened, "btnDelete")));
+        Assert.Equal(DialogResult.OK, reopened.DialogResult);
         Assert.Equal(1, dm.SzemelyCount);
         Assert.DoesNotContain(Rows(new FormSettings(), "gridSzemely"), r => Convert.ToInt32(r["SZ_ID"]) == id);
+    }
+
+    [Fact]
+    public void DialogsRefuseIncompleteInputWithAMessageAndSaveNothing()
+    {
+        var dm = OpenWithMainWindow();
+        var person = new FormSzemelySzerk();
+        person.InitForm(-1, FormOpenMode.omInsert, false);
+        Assert.Single(AnsweringWindows(() => Click(person, "btnOK")));
+        Field<TextEdit>(person, "eNev").Text = "Béla";
+        Assert.Single(AnsweringWindows(() => Click(person, "btnOK")));
+        Field<TextEdit>(person, "ePass1").Text = "egy";
+        Field<TextEdit>(person, "ePass2").Text = "kettő";
+        Assert.Single(AnsweringWindows(() => Click(person, "btnOK")));
+        Assert.Equal(DialogResult.None, person.DialogResult);
+        Assert.Equal(1, dm.SzemelyCount);
+
+        var main = new FormFoKatSzerk();
+        main.InitForm(FormOpenMode.omInsert, 0, 0);
+        Field<TextEdit>(main, "eMegnevezes").Text = "Nyaralás";
+        Assert.Single(AnsweringWindows(() => Click(main, "btnOK")));
+        Assert.Equal(DialogResult.None, main.DialogResult);
+        Assert.Equal(7, dm.GetDataTableBySql(BudgetAtHomeDesktop.Common.DataModule.Sql.SQL_GETCATEGORIES).Rows.Count);
     }
 
     [Fact]
@@ -134,8 +186,8 @@ public class SettingsTests
         Field<TextEdit>(add, "eMegnevezes").Text = "Nyaralás";
         var icons = Field<GalleryItemGroup>(add, "groupMain");
         Call(add, "galleryControlGallery1_ItemClick", null, new GalleryItemClickEventArgs(icons.Items[5]));
-        Call(add, "btnOK_Click", null, EventArgs.Empty);
-        Assert.Equal(System.Windows.Forms.DialogResult.OK, add.DialogResult);
+        Click(add, "btnOK");
+        Assert.Equal(DialogResult.OK, add.DialogResult);
 
         var mainList = new UCListaKategoria();
         mainList.Init(ListaKategoriaNezet.Main);
@@ -146,7 +198,7 @@ public class SettingsTests
         editMain.InitForm(FormOpenMode.omEdit, mainId, 0);
         Assert.True(Field<GalleryItemGroup>(editMain, "groupMain").Items[5].Checked);
         Field<TextEdit>(editMain, "eMegnevezes").Text = "Utazás";
-        Call(editMain, "btnOK_Click", null, EventArgs.Empty);
+        Click(editMain, "btnOK");
         Assert.Equal("Utazás", dm.GetKepIndexNev((int)mainId));
 
         // A category of planned costs is moved under the new main category.
@@ -156,7 +208,7 @@ public class SettingsTests
         var mains = Field<GalleryItemGroup>(editCategory, "groupMain");
         Call(editCategory, "galleryControlGallery1_ItemClick", null,
             new GalleryItemClickEventArgs(mains.Items.Single(i => Convert.ToInt64(i.Tag) == mainId)));
-        Call(editCategory, "btnOK_Click", null, EventArgs.Empty);
+        Click(editCategory, "btnOK");
         var list = new UCListaKategoria();
         list.Init(ListaKategoriaNezet.Detail);
         var category = Assert.Single(Rows(list, "gridLista"), r => (long)r["ID"] == kategoria);
