@@ -50,6 +50,10 @@ namespace BudgetAtHome
     private DevExpress.XtraBars.BarButtonItem barBIDeleteKtg;
     private DevExpress.XtraBars.BarButtonItem barBIDeleteRow;
     private DevExpress.XtraBars.BarButtonItem barBIUtemSzerk;
+    private DevExpress.XtraBars.BarButtonItem biUjTervMegtakaritas;
+    private DevExpress.XtraBars.BarButtonItem biUjraTervez;
+    private DevExpress.XtraBars.BarButtonItem biKtgTetel;
+    private DevExpress.XtraBars.BarButtonItem biInsteadOf;
     private DevExpress.XtraBars.BarButtonItem barBIUndo;
     private DevExpress.XtraBars.BarButtonItem barBI1MonthView;
     private DevExpress.XtraBars.BarButtonItem barBI3MonthView;
@@ -111,6 +115,10 @@ namespace BudgetAtHome
       this.barBIDeleteKtg = new DevExpress.XtraBars.BarButtonItem();
       this.barBIDeleteRow = new DevExpress.XtraBars.BarButtonItem();
       this.barBIUtemSzerk = new DevExpress.XtraBars.BarButtonItem();
+      this.biUjTervMegtakaritas = new DevExpress.XtraBars.BarButtonItem();
+      this.biUjraTervez = new DevExpress.XtraBars.BarButtonItem();
+      this.biKtgTetel = new DevExpress.XtraBars.BarButtonItem();
+      this.biInsteadOf = new DevExpress.XtraBars.BarButtonItem();
       this.barBIUndo = new DevExpress.XtraBars.BarButtonItem();
       this.barBI1MonthView = new DevExpress.XtraBars.BarButtonItem();
       this.barBI3MonthView = new DevExpress.XtraBars.BarButtonItem();
@@ -163,6 +171,10 @@ namespace BudgetAtHome
             this.barBIDeleteKtg,
             this.barBIDeleteRow,
             this.barBIUtemSzerk,
+            this.biUjTervMegtakaritas,
+            this.biUjraTervez,
+            this.biKtgTetel,
+            this.biInsteadOf,
             this.barBIUndo,
             this.barBI1MonthView,
             this.barBI3MonthView,
@@ -217,6 +229,7 @@ namespace BudgetAtHome
       this.ribbonPGNew.ItemLinks.Add(this.barBIUjTervBevetel);
       this.ribbonPGNew.ItemLinks.Add(this.barBIUjEsetiKtg);
       this.ribbonPGNew.ItemLinks.Add(this.barBIUjEsetiBevetel);
+      this.ribbonPGNew.ItemLinks.Add(this.biUjTervMegtakaritas);
       this.ribbonPGNew.ItemLinks.Add(this.barBIEgyenlegRogz);
       this.ribbonPGNew.ItemLinks.Add(this.biUjMegtakaritas);
       this.ribbonPGNew.ItemLinks.Add(this.biUjOraAllas);
@@ -228,6 +241,9 @@ namespace BudgetAtHome
       this.ribbonPGEdit.ItemLinks.Add(this.barBITeljesites);
       this.ribbonPGEdit.ItemLinks.Add(this.barBIEditKtg);
       this.ribbonPGEdit.ItemLinks.Add(this.barBIUtemSzerk);
+      this.ribbonPGEdit.ItemLinks.Add(this.biUjraTervez);
+      this.ribbonPGEdit.ItemLinks.Add(this.biKtgTetel);
+      this.ribbonPGEdit.ItemLinks.Add(this.biInsteadOf);
       this.ribbonPGEdit.ItemLinks.Add(this.barBIDeleteKtg);
       this.ribbonPGEdit.ItemLinks.Add(this.barBIDeleteRow);
       this.ribbonPGEdit.ItemLinks.Add(this.barBIUndo);
@@ -376,6 +392,30 @@ namespace BudgetAtHome
       this.barBIUtemSzerk.Caption = "$$Reschedule";
       this.barBIUtemSzerk.Name = "barBIUtemSzerk";
       this.barBIUtemSzerk.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barBIUtemSzerk_ItemClick);
+      // 
+      // biUjTervMegtakaritas
+      // 
+      this.biUjTervMegtakaritas.Caption = "$$NewPlannableSaving";
+      this.biUjTervMegtakaritas.Name = "biUjTervMegtakaritas";
+      this.biUjTervMegtakaritas.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.biUjTervMegtakaritas_ItemClick);
+      // 
+      // biUjraTervez
+      // 
+      this.biUjraTervez.Caption = "$$Replan";
+      this.biUjraTervez.Name = "biUjraTervez";
+      this.biUjraTervez.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.biUjraTervez_ItemClick);
+      // 
+      // biKtgTetel
+      // 
+      this.biKtgTetel.Caption = "$$AddSubPayment";
+      this.biKtgTetel.Name = "biKtgTetel";
+      this.biKtgTetel.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.biKtgTetel_ItemClick);
+      // 
+      // biInsteadOf
+      // 
+      this.biInsteadOf.Caption = "$$InsteadOfSummary";
+      this.biInsteadOf.Name = "biInsteadOf";
+      this.biInsteadOf.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.biInsteadOf_ItemClick);
       // 
       // barBIUndo
       // 

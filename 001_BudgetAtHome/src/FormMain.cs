@@ -142,12 +142,13 @@ namespace BudgetAtHome
         szemely.Lathato = false;
       this.RefreshSzemelyekVisible();
       this.ViewAllMode = false;
+      // Due automatic items are fulfilled before the data is loaded, so the views show them paid.
+      DataModule.Current.UpdateAutomatikusanTeljesitettTetelek();
       // Loads data from twelve months before today to twelve months after.
       DbCache.Current.RefreshAllDataList(DateTime.Today.AddMonths(-12), DateTime.Today.AddMonths(12), 0);
       // Indices are recomputed on every 20th start, when the counter is 20, 40 and so on.
       if (DataModule.Current.IncStartCounter() % 20 == 0)
         DataModule.Current.RecomputeIndices();
-      DataModule.Current.UpdateAutomatikusanTeljesitettTetelek();
       this.InitUserButtons();
       this.RefreshActualViewControl();
     }
@@ -814,6 +815,38 @@ namespace BudgetAtHome
     private void barBIUtemSzerk_ItemClick(object sender, ItemClickEventArgs e)
     {
       this.ActualTree?.ShowKtgBefizet(4);
+    }
+
+    private void biUjTervMegtakaritas_ItemClick(object sender, ItemClickEventArgs e)
+    {
+      FormUjTervezhetoKtg form = new FormUjTervezhetoKtg();
+      form.InitForm(KtgFoTipusok.TervezhetoKtg, FormOpenMode.omInsert, true);
+      form.ShowDialog();
+      this.RefreshAfterDialog();
+    }
+
+    private void biUjraTervez_ItemClick(object sender, ItemClickEventArgs e)
+    {
+      this.ActualTree?.ShowKtgBefizet(3);
+    }
+
+    private void biKtgTetel_ItemClick(object sender, ItemClickEventArgs e)
+    {
+      BudgetAtHomeDesktop.Common.Model.Ktg ktg = this.ActualTree?.SelectFocusedKtg();
+      if (ktg == null)
+        return;
+      FormKtgTetel form = new FormKtgTetel();
+      form.InitForm(ktg);
+      form.ShowDialog();
+      this.RefreshAfterDialog();
+    }
+
+    private void biInsteadOf_ItemClick(object sender, ItemClickEventArgs e)
+    {
+      FormInsteadOf form = new FormInsteadOf();
+      form.InitForm();
+      form.ShowDialog();
+      this.RefreshAfterDialog();
     }
 
     private void barBIEditKtg_ItemClick(object sender, ItemClickEventArgs e)

@@ -697,6 +697,8 @@ namespace BudgetAtHomeDesktop.Common
         {
             // The database file name is appended to appPath, so appPath must be the folder alone,
             // as GetApplicationPath returns it.
+            // The program keeps one connection open for its whole run, so no pool is kept: under
+            // Mono the pool's cleanup can spin for ever on a closed embedded connection.
             return "User=SYSDBA;" +
            "Password=masterkey;" +
         "Database=" + System.IO.Path.Combine(appPath, "budget.fdb") + ";" +

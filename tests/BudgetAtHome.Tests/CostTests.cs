@@ -37,21 +37,11 @@ public class CostTests
 
     /// <summary>
     /// A fresh database with its first user, the main window and the loaded cache, in Hungarian.
-    /// As TestDatabase.Open, but clearing only the previous connection's pool: ClearAllPools can
-    /// spin for ever under Mono.
     /// </summary>
     static DataModule Open()
     {
         Localization.Current.CurrentCulture = "hu-HU";
-        var previous = DataModule.Current?.dbConn;
-        if (previous != null)
-        {
-            previous.Close();
-            FbConnection.ClearPool(previous);
-        }
-        File.Delete(Functions.GetDbName());
-        File.Copy(Functions.GetEmptyDbName(), Functions.GetDbName());
-        var dm = new DataModule();
+        var dm = TestDatabase.Open();
         dm.InsertDefaultUser();
         new FormMain();
         DbCache.Current.RefreshAllDataList();

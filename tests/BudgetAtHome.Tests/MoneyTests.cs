@@ -37,11 +37,8 @@ public class MoneyTests
     /// </summary>
     static DataModule OpenWithMainWindow()
     {
-        var dm = TestDatabase.Open();
-        dm.InsertDefaultUser();
         Localization.Current.CurrentCulture = "hu-HU";
-        new FormMain().FirstInit(dm.FirstSzemelyId);
-        return dm;
+        return TestDatabase.OpenWithMainWindow();
     }
 
     /// <summary>

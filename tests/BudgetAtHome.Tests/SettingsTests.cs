@@ -53,21 +53,10 @@ public class SettingsTests
     static DataRow[] Rows(object gridOwner, string gridName) =>
         ((DataTable)Field<GridControl>(gridOwner, gridName).DataSource).Rows.Cast<DataRow>().ToArray();
 
-    /// <summary>
-    /// A fresh database with its first user logged in to the main window, which the dialogs call back.
-    /// </summary>
-    static DataModule OpenWithMainWindow()
-    {
-        var dm = TestDatabase.Open();
-        dm.InsertDefaultUser();
-        new FormMain().FirstInit(dm.FirstSzemelyId);
-        return dm;
-    }
-
     [Fact]
     public void SettingsDialogSavesEveryTabAndOpensWithThem()
     {
-        var dm = OpenWithMainWindow();
+        var dm = TestDatabase.OpenWithMainWindow();
         var form = new FormSettings();
         Field<CheckEdit>(form, "checkDisableSkin").Checked = true;
         Field<CheckEdit>(form, "checkUpdates").Checked = false;
@@ -116,7 +105,7 @@ public class SettingsTests
     [Fact]
     public void PersonIsAddedEditedAndDeletedFromTheUsersTab()
     {
-        var dm = OpenWithMainWindow();
+        var dm = TestDatabase.OpenWithMainWindow();
         var add = new FormSzemelySzerk();
         add.InitForm(-1, FormOpenMode.omInsert, true);
         Field<TextEdit>(add, "eNev").Text = "Anna";
@@ -157,7 +146,7 @@ public class SettingsTests
     [Fact]
     public void DialogsRefuseIncompleteInputWithAMessageAndSaveNothing()
     {
-        var dm = OpenWithMainWindow();
+        var dm = TestDatabase.OpenWithMainWindow();
         var person = new FormSzemelySzerk();
         person.InitForm(-1, FormOpenMode.omInsert, false);
         Assert.Single(AnsweringWindows(() => Click(person, "btnOK")));
@@ -180,7 +169,7 @@ public class SettingsTests
     [Fact]
     public void MainCategoryAndCategoryAreEditedAndDeletedInTheSettingsLists()
     {
-        var dm = OpenWithMainWindow();
+        var dm = TestDatabase.OpenWithMainWindow();
         var add = new FormFoKatSzerk();
         add.InitForm(FormOpenMode.omInsert, 0, 0);
         Field<TextEdit>(add, "eMegnevezes").Text = "Nyaralás";

@@ -12,10 +12,28 @@ internal static class TestDatabase
 {
     public static DataModule Open()
     {
-        DataModule.Current?.dbConn?.Close();
-        FbConnection.ClearAllPools();
-        File.Copy(Functions.GetEmptyDbName(), Functions.GetDbName(), true);
+        var previous = DataModule.Current?.dbConn;
+        if (previous != null)
+        {
+            previous.Close();
+            FbConnection.ClearPool(previous);
+        }
+        // Deleted, not overwritten: the embedded engine can spin when a file it just closed is
+        // written over in place.
+        File.Delete(Functions.GetDbName());
+        File.Copy(Functions.GetEmptyDbName(), Functions.GetDbName());
         return new DataModule();
+    }
+
+    /// <summary>
+    /// A fresh database with its first user logged in to the main window, which the dialogs call back.
+    /// </summary>
+    public static DataModule OpenWithMainWindow()
+    {
+        var dm = Open();
+        dm.InsertDefaultUser();
+        new FormMain().FirstInit(dm.FirstSzemelyId);
+        return dm;
     }
 
     /// <summary>
