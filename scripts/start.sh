@@ -14,7 +14,15 @@ if [ "${1:-}" = "/SERVER" ]; then
   chown firebird:firebird "$out/budget.fdb"
   service firebird3.0 start
 fi
+# The MNB exchange-rate service can't be had here: its stand-in (stubs/MnbService) answers on this
+# machine, and MNB_SERVICE_URL points the program at it.
+dotnet build stubs/MnbService/MnbService.csproj -nologo -v q -clp:ErrorsOnly
+port=$(python3 -c 'import socket; s = socket.socket(); s.bind(("127.0.0.1", 0)); print(s.getsockname()[1])')
+export MNB_SERVICE_URL="http://127.0.0.1:$port/arfolyamok.asmx"
+mono stubs/MnbService/bin/Debug/net48/MnbService.exe "$MNB_SERVICE_URL" >/dev/null 2>&1 &
+trap 'kill $!' EXIT
 if [ -n "${DISPLAY:-}" ]; then
-  exec mono "$out/BudgetAtHome.exe" "$@"
+  mono "$out/BudgetAtHome.exe" "$@"
+else
+  xvfb-run -a mono "$out/BudgetAtHome.exe" "$@"
 fi
-exec xvfb-run -a mono "$out/BudgetAtHome.exe" "$@"

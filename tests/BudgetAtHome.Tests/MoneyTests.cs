@@ -42,31 +42,9 @@ public class MoneyTests
     }
 
     /// <summary>
-    /// Runs the action while a timer answers OK to each window it opens (message box, confirmation,
-    /// report preview); returns their captions.
-    /// </summary>
-    static List<string> AnsweringWindows(Action action)
-    {
-        var before = Application.OpenForms.Cast<Form>().ToList();
-        var seen = new List<string>();
-        using var timer = new System.Windows.Forms.Timer { Interval = 100 };
-        timer.Tick += (s, e) =>
-        {
-            foreach (var f in Application.OpenForms.Cast<Form>().Except(before).Where(f => f.Visible).ToList())
-            {
-                seen.Add(f.Text);
-                f.DialogResult = DialogResult.OK;
-            }
-        };
-        timer.Start();
-        action();
-        return seen;
-    }
-
-    /// <summary>
     /// A dialog's save, which shows only its success message (an error would show another window).
     /// </summary>
-    static void Saved(Action save) => Assert.Equal(new[] { "BudgetAtHome" }, AnsweringWindows(save));
+    static void Saved(Action save) => Assert.Equal(new[] { "BudgetAtHome" }, TestDatabase.AnsweringWindows(save));
 
     static DataTable Table(string sql) => DataModule.Current.GetDataTableBySql(sql);
 
@@ -95,7 +73,7 @@ public class MoneyTests
         Assert.Equal(87500m.ToString(Money), Field<LabelControl>(form, "lSzamoltEgyenleg").Text);
         Assert.Equal("+" + 2500m.ToString(Money), Field<LabelControl>(form, "lKulonbozet").Text);
         Field<CheckEdit>(form, "ceIdoszaki").Checked = true;
-        var windows = AnsweringWindows(() => Click(form, "btnOK"));
+        var windows = TestDatabase.AnsweringWindows(() => Click(form, "btnOK"));
 
         // The saving message, then the period report's preview (its localizer's caption).
         Assert.Equal(new[] { "BudgetAtHome", new HungarianPreviewLocalizer().GetLocalizedString(DevExpress.XtraPrinting.Localization.PreviewStringId.PreviewForm_Caption) }, windows);
@@ -174,7 +152,7 @@ public class MoneyTests
         Saved(() => Click(edit, "btnOK"));
         Assert.Equal(1200m, Convert.ToDecimal(Assert.Single(Table("SELECT M_EGYENLEG FROM MEGTAKARITAS").Rows.Cast<DataRow>())[0]));
 
-        var windows = AnsweringWindows(() => Call(view, "DeleteMegtakaritas"));
+        var windows = TestDatabase.AnsweringWindows(() => Call(view, "DeleteMegtakaritas"));
         Assert.Equal(2, windows.Count);
         Assert.Equal("BudgetAtHome", windows[1]);
         Assert.Equal(1, Convert.ToInt32(Table("SELECT M_TOROLT FROM MEGTAKARITAS").Rows[0][0]));

@@ -28,28 +28,6 @@ public class SettingsTests
 
     static void Click(object form, string button) => Call(form, button + "_Click", null, EventArgs.Empty);
 
-    /// <summary>
-    /// Runs the action while a timer answers OK to each window it opens (message box, confirmation);
-    /// returns their captions.
-    /// </summary>
-    static List<string> AnsweringWindows(Action action)
-    {
-        var before = Application.OpenForms.Cast<Form>().ToList();
-        var seen = new List<string>();
-        using var timer = new System.Windows.Forms.Timer { Interval = 100 };
-        timer.Tick += (s, e) =>
-        {
-            foreach (var f in Application.OpenForms.Cast<Form>().Except(before).Where(f => f.Visible).ToList())
-            {
-                seen.Add(f.Text);
-                f.DialogResult = DialogResult.OK;
-            }
-        };
-        timer.Start();
-        action();
-        return seen;
-    }
-
     static DataRow[] Rows(object gridOwner, string gridName) =>
         ((DataTable)Field<GridControl>(gridOwner, gridName).DataSource).Rows.Cast<DataRow>().ToArray();
 
@@ -72,7 +50,7 @@ public class SettingsTests
         Field<CheckEdit>(form, "checkJelszoNelkul").Checked = false;
         Field<CheckEdit>(form, "checkPhoneKezi").Checked = true;
 
-        Assert.Equal(new[] { "BudgetAtHome" }, AnsweringWindows(() => Click(form, "btnOK")));
+        Assert.Equal(new[] { "BudgetAtHome" }, TestDatabase.AnsweringWindows(() => Click(form, "btnOK")));
         Assert.Equal(DialogResult.OK, form.DialogResult);
         Assert.False(Field<DevExpress.XtraBars.Ribbon.RibbonPageGroup>(FormMain.Current, "ribbonPGTheme").Visible);
 
@@ -110,7 +88,7 @@ public class SettingsTests
         add.InitForm(-1, FormOpenMode.omInsert, true);
         Field<TextEdit>(add, "eNev").Text = "Anna";
         Field<CheckEdit>(add, "ce2").Checked = true;
-        Assert.Empty(AnsweringWindows(() => Click(add, "btnOK")));
+        Assert.Empty(TestDatabase.AnsweringWindows(() => Click(add, "btnOK")));
         Assert.Equal(DialogResult.OK, add.DialogResult);
 
         var row = Assert.Single(Rows(new FormSettings(), "gridSzemely"), r => (string)r["SZ_NEV"] == "Anna");
@@ -126,7 +104,7 @@ public class SettingsTests
         Field<TextEdit>(edit, "eNev").Text = "Anna Kovács";
         Field<TextEdit>(edit, "ePass1").Text = "titok";
         Field<TextEdit>(edit, "ePass2").Text = "titok";
-        Assert.Empty(AnsweringWindows(() => Click(edit, "btnOK")));
+        Assert.Empty(TestDatabase.AnsweringWindows(() => Click(edit, "btnOK")));
 
         var reopened = new FormSzemelySzerk();
         reopened.InitForm(id, FormOpenMode.omEdit, false);
@@ -134,10 +112,10 @@ public class SettingsTests
         Assert.Equal("titok", Field<TextEdit>(reopened, "ePass1").Text);
 
         // OK in the settings adds the show-all button to the login button, as there are two persons now.
-        AnsweringWindows(() => Click(new FormSettings(), "btnOK"));
+        TestDatabase.AnsweringWindows(() => Click(new FormSettings(), "btnOK"));
         Assert.Equal(2, Field<DevExpress.XtraBars.Ribbon.RibbonPageGroup>(FormMain.Current, "ribbonPGUser").ItemLinks.Count);
 
-        Assert.Single(AnsweringWindows(() => Click(reopened, "btnDelete")));
+        Assert.Single(TestDatabase.AnsweringWindows(() => Click(reopened, "btnDelete")));
         Assert.Equal(DialogResult.OK, reopened.DialogResult);
         Assert.Equal(1, dm.SzemelyCount);
         Assert.DoesNotContain(Rows(new FormSettings(), "gridSzemely"), r => Convert.ToInt32(r["SZ_ID"]) == id);
@@ -149,19 +127,19 @@ public class SettingsTests
         var dm = TestDatabase.OpenWithMainWindow();
         var person = new FormSzemelySzerk();
         person.InitForm(-1, FormOpenMode.omInsert, false);
-        Assert.Single(AnsweringWindows(() => Click(person, "btnOK")));
+        Assert.Single(TestDatabase.AnsweringWindows(() => Click(person, "btnOK")));
         Field<TextEdit>(person, "eNev").Text = "Béla";
-        Assert.Single(AnsweringWindows(() => Click(person, "btnOK")));
+        Assert.Single(TestDatabase.AnsweringWindows(() => Click(person, "btnOK")));
         Field<TextEdit>(person, "ePass1").Text = "egy";
         Field<TextEdit>(person, "ePass2").Text = "kettő";
-        Assert.Single(AnsweringWindows(() => Click(person, "btnOK")));
+        Assert.Single(TestDatabase.AnsweringWindows(() => Click(person, "btnOK")));
         Assert.Equal(DialogResult.None, person.DialogResult);
         Assert.Equal(1, dm.SzemelyCount);
 
         var main = new FormFoKatSzerk();
         main.InitForm(FormOpenMode.omInsert, 0, 0);
         Field<TextEdit>(main, "eMegnevezes").Text = "Nyaralás";
-        Assert.Single(AnsweringWindows(() => Click(main, "btnOK")));
+        Assert.Single(TestDatabase.AnsweringWindows(() => Click(main, "btnOK")));
         Assert.Equal(DialogResult.None, main.DialogResult);
         Assert.Equal(7, dm.GetDataTableBySql(BudgetAtHomeDesktop.Common.DataModule.Sql.SQL_GETCATEGORIES).Rows.Count);
     }

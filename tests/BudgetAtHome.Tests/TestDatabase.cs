@@ -37,6 +37,28 @@ internal static class TestDatabase
     }
 
     /// <summary>
+    /// Runs the action while a timer answers OK to each window it opens (message box, confirmation,
+    /// report preview); returns their captions.
+    /// </summary>
+    public static List<string> AnsweringWindows(Action action)
+    {
+        var before = System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().ToList();
+        var seen = new List<string>();
+        using var timer = new System.Windows.Forms.Timer { Interval = 100 };
+        timer.Tick += (s, e) =>
+        {
+            foreach (var f in System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().Except(before).Where(f => f.Visible).ToList())
+            {
+                seen.Add(f.Text);
+                f.DialogResult = System.Windows.Forms.DialogResult.OK;
+            }
+        };
+        timer.Start();
+        action();
+        return seen;
+    }
+
+    /// <summary>
     /// A category of the given main type (KTGFOTIPUS id), as the category chooser saves one.
     /// </summary>
     public static int AddCategory(string name, int foTipus)
