@@ -30,7 +30,6 @@ namespace MnbService
         /// </summary>
         public string GetExchangeRates(string startDate, string endDate, string currencyNames)
         {
-            Console.Error.WriteLine(DateTime.Now.ToString("HH:mm:ss.fff") + " REQ " + startDate + " " + endDate + " " + currencyNames);
             var fileDays = XDocument.Load(RatesFile).Root.Elements("Day").OrderBy(d => ParseDate((string)d.Attribute("date"))).ToList();
             var currencies = currencyNames.Split(',').Select(c => c.Trim()).ToList();
             var answer = new XElement("MNBExchangeRates");

@@ -49,8 +49,17 @@ namespace BudgetAtHome.Integration
 {
     public class MNBArfolyamServiceSoapClient : ClientBase<www.mnb.hu.webservices.MNBArfolyamServiceSoap>
     {
-        public MNBArfolyamServiceSoapClient(System.ServiceModel.Channels.Binding binding, EndpointAddress remoteAddress) : base(binding, remoteAddress)
+        public MNBArfolyamServiceSoapClient(System.ServiceModel.Channels.Binding binding, EndpointAddress remoteAddress) : base(NoKeepAlive(binding), remoteAddress)
         {
+        }
+
+        // A new connection for each call: on Mono a call may otherwise wait out the whole send timeout
+        // for a kept-alive connection and then come back without a rate.
+        static System.ServiceModel.Channels.Binding NoKeepAlive(System.ServiceModel.Channels.Binding binding)
+        {
+            var custom = new System.ServiceModel.Channels.CustomBinding(binding);
+            custom.Elements.Find<System.ServiceModel.Channels.HttpTransportBindingElement>().KeepAliveEnabled = false;
+            return custom;
         }
 
         public www.mnb.hu.webservices.GetExchangeRatesResponseBody GetExchangeRates(www.mnb.hu.webservices.GetExchangeRatesRequestBody body)
