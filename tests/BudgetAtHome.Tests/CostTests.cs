@@ -9,6 +9,8 @@ using DevExpress.XtraGrid;
 using FirebirdSql.Data.FirebirdClient;
 using Sql = BudgetAtHomeDesktop.Common.DataModule.Sql;
 
+using static BudgetAtHome.Tests.TestDatabase;
+
 namespace BudgetAtHome.Tests;
 
 /// <summary>
@@ -18,12 +20,6 @@ namespace BudgetAtHome.Tests;
 /// </summary>
 public class CostTests
 {
-    static T Field<T>(object owner, string name) =>
-        (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
-
-    static void Call(object owner, string name, params object[] args) =>
-        owner.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(owner, args);
-
     static void Click(object owner, string handler) => Call(owner, handler, null, EventArgs.Empty);
 
     /// <summary>

@@ -13,6 +13,8 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraGrid;
 using DevExpress.XtraReports.UI;
 
+using static BudgetAtHome.Tests.TestDatabase;
+
 namespace BudgetAtHome.Tests;
 
 /// <summary>
@@ -23,9 +25,6 @@ namespace BudgetAtHome.Tests;
 public class MoneyTests
 {
     const string Money = "#,#0',-'";
-
-    static T Field<T>(object owner, string name) =>
-        (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
 
     static object Call(object owner, string name, params object[] args) =>
         owner.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(owner, args);

@@ -12,6 +12,8 @@ using DevExpress.XtraBars.Ribbon;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid;
 
+using static BudgetAtHome.Tests.TestDatabase;
+
 namespace BudgetAtHome.Tests;
 
 /// <summary>
@@ -20,12 +22,6 @@ namespace BudgetAtHome.Tests;
 /// </summary>
 public class SettingsTests
 {
-    static T Field<T>(object owner, string name) =>
-        (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
-
-    static void Call(object owner, string name, params object[] args) =>
-        owner.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(owner, args);
-
     static void Click(object form, string button) => Call(form, button + "_Click", null, EventArgs.Empty);
 
     static DataRow[] Rows(object gridOwner, string gridName) =>

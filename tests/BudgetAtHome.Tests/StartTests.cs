@@ -9,6 +9,8 @@ using DevExpress.XtraTreeList;
 using DevExpress.XtraTreeList.Nodes;
 using FirebirdSql.Data.FirebirdClient;
 
+using static BudgetAtHome.Tests.TestDatabase;
+
 namespace BudgetAtHome.Tests;
 
 /// <summary>
@@ -20,14 +22,6 @@ public class StartTests
 {
     const BindingFlags Any = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
     static readonly DateTime M0 = Functions.GetHonapEleje(DateTime.Today);
-
-    static T Field<T>(object owner, string name)
-    {
-        for (var t = owner.GetType(); t != null; t = t.BaseType)
-            if (t.GetField(name, Any) is FieldInfo f)
-                return (T)f.GetValue(owner);
-        throw new MissingFieldException(name);
-    }
 
     /// <summary>
     /// A ribbon item clicked as the ribbon clicks it.

@@ -1,3 +1,4 @@
+using System.Reflection;
 using FirebirdSql.Data.FirebirdClient;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
@@ -35,6 +36,23 @@ internal static class TestDatabase
         new FormMain().FirstInit(dm.FirstSzemelyId);
         return dm;
     }
+
+    /// <summary>
+    /// A field of a form or control, its own or a base class's, as the tests drive the dialogs.
+    /// </summary>
+    public static T Field<T>(object owner, string name)
+    {
+        for (var t = owner.GetType(); t != null; t = t.BaseType)
+        {
+            var f = t.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
+            if (f != null)
+                return (T)f.GetValue(owner);
+        }
+        throw new MissingFieldException(name);
+    }
+
+    public static void Call(object owner, string name, params object[] args) =>
+        owner.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(owner, args);
 
     /// <summary>
     /// Runs the action while a timer answers OK to each window it opens (message box, confirmation,

@@ -11,6 +11,8 @@ using DevExpress.XtraTreeList;
 using DevExpress.XtraTreeList.Nodes;
 using FirebirdSql.Data.FirebirdClient;
 
+using static BudgetAtHome.Tests.TestDatabase;
+
 namespace BudgetAtHome.Tests;
 
 /// <summary>
@@ -21,20 +23,6 @@ namespace BudgetAtHome.Tests;
 public class ViewsTests
 {
     static readonly DateTime M0 = Functions.GetHonapEleje(DateTime.Today);
-
-    static T Field<T>(object owner, string name)
-    {
-        for (var t = owner.GetType(); t != null; t = t.BaseType)
-        {
-            var f = t.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
-            if (f != null)
-                return (T)f.GetValue(owner);
-        }
-        throw new MissingFieldException(name);
-    }
-
-    static void Call(object owner, string name, params object[] args) =>
-        owner.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(owner, args);
 
     static IEnumerable<Control> All(Control c) => c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(All(x)));
 
