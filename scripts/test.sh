@@ -9,7 +9,8 @@ dotnet build tests/BudgetAtHome.Tests/BudgetAtHome.Tests.csproj -nologo -v q -cl
 runner=$(ls ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe)
 out=tests/BudgetAtHome.Tests/bin/Debug/net48
 rm -f results.xml
-timeout 1200 xvfb-run -a mono "$runner" "$out/BudgetAtHome.Tests.dll" -xml results.xml -parallel none -noshadow || true
+# The time limit ends the test process itself, not only xvfb-run.
+xvfb-run -a timeout 1200 mono "$runner" "$out/BudgetAtHome.Tests.dll" -xml results.xml -parallel none -noshadow || true
 python3 - <<'PY'
 import sys, xml.etree.ElementTree as ET
 try:

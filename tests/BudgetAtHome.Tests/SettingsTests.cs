@@ -211,8 +211,13 @@ public class SettingsTests
         }
     }
 
+    /// <summary>
+    /// Waits for the uploads rather than awaiting them: an await can move the test to another pool
+    /// thread, and the embedded Firebird engine then spins when the next test closes the database
+    /// attached on the first one.
+    /// </summary>
     [Fact]
-    public async Task PhoneSyncUploadsTheCostsToDynamoDb()
+    public void PhoneSyncUploadsTheCostsToDynamoDb()
     {
         var dm = TestDatabase.Open();
         dm.InsertDefaultUser();
@@ -227,21 +232,21 @@ public class SettingsTests
         using var dynamo = Dynalite.Start();
         var creds = new BasicAWSCredentials("test", "test");
         var admin = new AmazonDynamoDBClient(creds, Amazon.RegionEndpoint.EUCentral1);
-        await admin.CreateTableAsync(new CreateTableRequest
+        admin.CreateTableAsync(new CreateTableRequest
         {
             TableName = "Costs",
             KeySchema = new List<KeySchemaElement> { new KeySchemaElement("CostsKey", KeyType.HASH), new KeySchemaElement("CostsSortKey", KeyType.RANGE) },
             AttributeDefinitions = new List<AttributeDefinition> { new AttributeDefinition("CostsKey", ScalarAttributeType.S), new AttributeDefinition("CostsSortKey", ScalarAttributeType.S) },
             ProvisionedThroughput = new ProvisionedThroughput(5, 5),
-        });
+        }).GetAwaiter().GetResult();
 
         var sync = new BudgetAtHomeDesktop.Common.DynamoDbSync.DynamoDbSync(creds) { ClientGuid = "client1" };
         int remaining = -1;
         sync.OnSyncStatus += (s, e) => remaining = e.remainingItems;
-        await sync.BatchWriteAsync(costs);
+        sync.BatchWriteAsync(costs).GetAwaiter().GetResult();
 
         Assert.Equal(0, remaining);
-        var items = (await admin.ScanAsync(new ScanRequest("Costs"))).Items;
+        var items = admin.ScanAsync(new ScanRequest("Costs")).GetAwaiter().GetResult().Items;
         Assert.Equal(costs.Count, items.Count);
         var paid = items.Single(i => i["CostsKey"].S == $"client1_{costs[0].KtgId}");
         Assert.Equal("-12500", paid["Amount"].N);
