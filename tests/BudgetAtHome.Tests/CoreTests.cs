@@ -91,16 +91,8 @@ public class CoreTests
     [Fact]
     public void HungarianTextsRoundTrip()
     {
-        var dm = TestDatabase.Open();
-        var tr = dm.dbConn.BeginTransaction();
-        int id = dm.GetGeneratorNextValue("GEN_SZEMELY_ID", tr);
-        var cmd = new FirebirdSql.Data.FirebirdClient.FbCommand(BudgetAtHomeDesktop.Common.DataModule.Sql.SQL_INSUPDSZEMELY, dm.dbConn, tr);
-        cmd.Parameters.AddWithValue("SZ_ID", id);
-        cmd.Parameters.AddWithValue("SZ_NEV", "Éva Őrző Űrhajós");
-        cmd.Parameters.AddWithValue("SZ_SORREND", id);
-        cmd.Parameters.AddWithValue("SZ_NEM", 1);
-        cmd.ExecuteNonQuery();
-        tr.Commit();
+        TestDatabase.Open();
+        int id = TestDatabase.AddPerson("Éva Őrző Űrhajós");
 
         var persons = new SzemelyList();
         persons.RefreshList();

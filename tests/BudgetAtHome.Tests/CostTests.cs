@@ -45,28 +45,13 @@ public class CostTests
     }
 
     /// <summary>
-    /// A second person with a HUF account, as the person editor saves one; returns the account id.
+    /// The account of a new person; the dialogs' lookups read the accounts from the cache.
     /// </summary>
-    static int AddPerson(DataModule dm, string name)
+    static int AddAccount(string name)
     {
-        var tr = dm.dbConn.BeginTransaction();
-        int id = dm.GetGeneratorNextValue("GEN_SZEMELY_ID", tr);
-        var cmd = new FbCommand(Sql.SQL_INSSZEMELY2, dm.dbConn, tr);
-        cmd.Parameters.AddWithValue("SZ_ID", id);
-        cmd.Parameters.AddWithValue("SZ_NEV", name);
-        cmd.Parameters.AddWithValue("SZ_NEM", 0);
-        cmd.Parameters.AddWithValue("SZ_SORREND", id);
-        cmd.ExecuteNonQuery();
-        cmd = new FbCommand(Sql.SQL_INSBSZLA, dm.dbConn, tr);
-        cmd.Parameters.AddWithValue("BSZLA_SZID", id);
-        cmd.Parameters.AddWithValue("BSZLA_SZAMLASZAM", "");
-        cmd.Parameters.AddWithValue("BSZLA_MEGNEVEZES", "");
-        cmd.Parameters.AddWithValue("BSZLA_SORREND", id);
-        cmd.Parameters.AddWithValue("BSZLA_DEVIZA", "HUF");
-        cmd.ExecuteNonQuery();
-        tr.Commit();
+        int account = Bszla(AddPerson(name));
         DbCache.Current.RefreshAllDataList();
-        return DbCache.Current.bszlaList.Single(b => b.SzemelyId == id).Id;
+        return account;
     }
 
     static int Account(int index) => DbCache.Current.bszlaList[index].Id;
@@ -262,7 +247,7 @@ public class CostTests
     public void OneOffIncomeSplitBetweenTwoPersonsGivesOneItemEach()
     {
         var dm = Open();
-        int second = AddPerson(dm, "Anna");
+        int second = AddAccount("Anna");
         var form = NewOneOff(KtgFoTipusok.EsetiBevetel, "Ajándék", new DateTime(2026, 6, 1), 10000m);
         Field<LookUpEdit>(form, "leKiFizeti").EditValue = Account(0);
         Click(form, "btnAddMultiPerson_Click");
@@ -280,7 +265,7 @@ public class CostTests
     public void CostPaidInsteadOfAnotherPersonIsListedForHimAndSettledWhenTicked()
     {
         var dm = Open();
-        int other = AddPerson(dm, "Béla");
+        int other = AddAccount("Béla");
         var form = NewOneOff(KtgFoTipusok.EsetiKtg, "Mozijegy", new DateTime(2026, 4, 2), 0m);
         Click(form, "btnMasHelyett_Click");
         Field<LookUpEdit>(form, "leKiFizeti3").EditValue = Account(0);
@@ -467,7 +452,7 @@ public class CostTests
     public void DeletingFromThisItemOnKeepsEarlierItemsAndOtherPersonsAndEndsTheOpenSeries()
     {
         var dm = Open();
-        int other = AddPerson(dm, "Csilla");
+        int other = AddAccount("Csilla");
         SavePlanned(KtgFoTipusok.TervezhetoKtg, "Bérlet", new DateTime(2026, 1, 5), 0, 1, 9500m);
         var form = Shown(new FormUjTervezhetoKtg());
         form.InitForm(KtgFoTipusok.TervezhetoKtg, FormOpenMode.omInsert);

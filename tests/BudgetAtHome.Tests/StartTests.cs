@@ -65,31 +65,6 @@ public class StartTests
     }
 
     /// <summary>
-    /// A person with a password and an account, saved with the SQL of the person editor (FormSzemelySzerk).
-    /// </summary>
-    static int AddPerson(string name, string pass)
-    {
-        var dm = DataModule.Current;
-        var tr = dm.dbConn.BeginTransaction();
-        int id = dm.GetGeneratorNextValue("GEN_SZEMELY_ID", tr);
-        void Exec(string sql, params (string, object)[] values)
-        {
-            var cmd = new FbCommand(sql, dm.dbConn, tr);
-            foreach (var (n, v) in values)
-                cmd.Parameters.AddWithValue(n, v);
-            cmd.ExecuteNonQuery();
-        }
-        Exec(BudgetAtHomeDesktop.Common.DataModule.Sql.SQL_INSUPDSZEMELY, ("SZ_ID", id), ("SZ_NEV", name), ("SZ_SORREND", id), ("SZ_NEM", 1));
-        Exec(BudgetAtHomeDesktop.Common.DataModule.Sql.SQL_INSUPDPASS, ("P_SZEMELYID", id), ("P_PASS", pass));
-        Exec(BudgetAtHomeDesktop.Common.DataModule.Sql.SQL_INSBSZLA, ("BSZLA_SZID", id), ("BSZLA_SZAMLASZAM", ""), ("BSZLA_MEGNEVEZES", ""),
-            ("BSZLA_SORREND", id), ("BSZLA_DEVIZA", "HUF"));
-        tr.Commit();
-        return id;
-    }
-
-    static int Bszla(int person) => Convert.ToInt32(DataModule.Current.GetDataTableBySql("SELECT BSZLA_ID FROM BSZLA WHERE BSZLA_SZID = " + person).Rows[0][0]);
-
-    /// <summary>
     /// Electricity last month (9 000, paid), this month (10 000, paid) and next month (12 000, planned), and the
     /// salary on the 3rd of this month (400 000).
     /// </summary>

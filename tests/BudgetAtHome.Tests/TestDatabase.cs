@@ -77,14 +77,43 @@ internal static class TestDatabase
     }
 
     /// <summary>
-    /// A category of the given main type (KTGFOTIPUS id), as the category chooser saves one.
+    /// A person with an account in HUF, saved with the SQL of the person editor (FormSzemelySzerk), and
+    /// a password when one is given; returns the person's id.
     /// </summary>
-    public static int AddCategory(string name, int foTipus)
+    public static int AddPerson(string name, string pass = null)
     {
-        var cmd = new FbCommand("INSERT INTO KTGTIPUS (KT_MEGNEVEZES, KT_FOTIPUS, KT_KATEGORIAINDEX) VALUES (@N, @F, 1) RETURNING KT_ID",
+        var dm = DataModule.Current;
+        var tr = dm.dbConn.BeginTransaction();
+        int id = dm.GetGeneratorNextValue("GEN_SZEMELY_ID", tr);
+        void Exec(string sql, params (string, object)[] values)
+        {
+            var cmd = new FbCommand(sql, dm.dbConn, tr);
+            foreach (var (n, v) in values)
+                cmd.Parameters.AddWithValue(n, v);
+            cmd.ExecuteNonQuery();
+        }
+        Exec(BudgetAtHomeDesktop.Common.DataModule.Sql.SQL_INSUPDSZEMELY, ("SZ_ID", id), ("SZ_NEV", name), ("SZ_SORREND", id), ("SZ_NEM", 1));
+        if (pass != null)
+            Exec(BudgetAtHomeDesktop.Common.DataModule.Sql.SQL_INSUPDPASS, ("P_SZEMELYID", id), ("P_PASS", pass));
+        Exec(BudgetAtHomeDesktop.Common.DataModule.Sql.SQL_INSBSZLA, ("BSZLA_SZID", id), ("BSZLA_SZAMLASZAM", ""), ("BSZLA_MEGNEVEZES", ""),
+            ("BSZLA_SORREND", id), ("BSZLA_DEVIZA", "HUF"));
+        tr.Commit();
+        return id;
+    }
+
+    public static int Bszla(int person) => Convert.ToInt32(DataModule.Current.GetDataTableBySql("SELECT BSZLA_ID FROM BSZLA WHERE BSZLA_SZID = " + person).Rows[0][0]);
+
+    /// <summary>
+    /// A category of the given main type (KTGFOTIPUS id) and main category (KATEGORIAINDEX), as the
+    /// category chooser saves one.
+    /// </summary>
+    public static int AddCategory(string name, int foTipus, int kategoriaIndex = 1)
+    {
+        var cmd = new FbCommand("INSERT INTO KTGTIPUS (KT_MEGNEVEZES, KT_FOTIPUS, KT_KATEGORIAINDEX) VALUES (@N, @F, @K) RETURNING KT_ID",
             DataModule.Current.dbConn);
         cmd.Parameters.AddWithValue("N", name);
         cmd.Parameters.AddWithValue("F", foTipus);
+        cmd.Parameters.AddWithValue("K", kategoriaIndex);
         return Convert.ToInt32(cmd.ExecuteScalar());
     }
 

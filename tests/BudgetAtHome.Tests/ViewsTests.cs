@@ -82,10 +82,7 @@ public class ViewsTests
         var dm = TestDatabase.Open();
         dm.InsertDefaultUser();
         peter = dm.FirstSzemelyId;
-        anna = peter + 1;
-        Exec("INSERT INTO SZEMELY (SZ_ID, SZ_NEV, SZ_SORREND, SZ_NEM) VALUES (@ID, 'Anna', @ID, 1)", anna);
-        Exec("INSERT INTO BSZLA (BSZLA_SZID, BSZLA_MEGNEVEZES, BSZLA_SORREND, BSZLA_DEVIZA) VALUES (@ID, '', @ID, 'HUF')", anna);
-        Exec("SET GENERATOR GEN_SZEMELY_ID TO " + anna);
+        anna = AddPerson("Anna");
         Localization.Current.CurrentCulture = "hu-HU";
         return dm;
     }
@@ -102,24 +99,7 @@ public class ViewsTests
         return main;
     }
 
-    static void Exec(string sql, int id = 0)
-    {
-        var cmd = new FbCommand(sql, DataModule.Current.dbConn);
-        if (sql.Contains("@ID"))
-            cmd.Parameters.AddWithValue("ID", id);
-        cmd.ExecuteNonQuery();
-    }
-
-    static int Bszla(int person) => Convert.ToInt32(DataModule.Current.GetDataTableBySql("SELECT BSZLA_ID FROM BSZLA WHERE BSZLA_SZID = " + person).Rows[0][0]);
-
-    static int Category(string name, KtgFoTipusok foTipus, int kategoriaIndex)
-    {
-        var cmd = new FbCommand("INSERT INTO KTGTIPUS (KT_MEGNEVEZES, KT_FOTIPUS, KT_KATEGORIAINDEX) VALUES (@N, @F, @K) RETURNING KT_ID", DataModule.Current.dbConn);
-        cmd.Parameters.AddWithValue("N", name);
-        cmd.Parameters.AddWithValue("F", (int)foTipus);
-        cmd.Parameters.AddWithValue("K", kategoriaIndex);
-        return Convert.ToInt32(cmd.ExecuteScalar());
-    }
+    static void Exec(string sql) => new FbCommand(sql, DataModule.Current.dbConn).ExecuteNonQuery();
 
     static void Ktg(int tipus, KtgFoTipusok foTipus, int person, decimal value, DateTime due, bool paid = true) =>
         TestDatabase.AddKtg(tipus, (int)foTipus, person, Bszla(person), value, due, paid);
@@ -129,9 +109,9 @@ public class ViewsTests
     /// </summary>
     static void AddCostsAndIncomes(int peter, int anna)
     {
-        int villany = Category("Villany", KtgFoTipusok.TervezhetoKtg, 2);
-        int bevasarlas = Category("Bevásárlás", KtgFoTipusok.EsetiKtg, 3);
-        int fizetes = Category("Fizetés", KtgFoTipusok.TervezhetoBevetel, 7);
+        int villany = AddCategory("Villany", (int)KtgFoTipusok.TervezhetoKtg, 2);
+        int bevasarlas = AddCategory("Bevásárlás", (int)KtgFoTipusok.EsetiKtg, 3);
+        int fizetes = AddCategory("Fizetés", (int)KtgFoTipusok.TervezhetoBevetel, 7);
         Ktg(villany, KtgFoTipusok.TervezhetoKtg, peter, 10000m, M0.AddDays(4));
         Ktg(villany, KtgFoTipusok.TervezhetoKtg, peter, 12000m, M0.AddMonths(1).AddDays(4), paid: false);
         Ktg(bevasarlas, KtgFoTipusok.EsetiKtg, peter, 30000m, M0.AddDays(10));
@@ -141,25 +121,26 @@ public class ViewsTests
     }
 
     /// <summary>
-    /// Checks the cost, income, planned, occasional and "all categories" buttons of the detail view.
+    /// The detail view of the two persons' costs and incomes, shown from the ribbon, with its cost,
+    /// income, planned, occasional and "all categories" buttons checked.
     /// </summary>
-    static void CheckAllFilters(UCDetailView2 view)
+    static UCDetailView2 DetailView(out int peter)
     {
+        var dm = Open(out peter, out int anna);
+        AddCostsAndIncomes(peter, anna);
+        var main = MainWindow(dm);
+        var view = new UCDetailView2();
+        main.SwitchToView(BudgetViewType.vtDetail);
         foreach (var panel in new[] { "xtraScrollableBevetKiad", "xtraScrollableTervTeny", "xtraScroll" })
             foreach (var cb in Field<XtraScrollableControl>(view, panel).Controls.OfType<CheckButton>().Where(c => Convert.ToInt32(c.Tag) != -1 || panel == "xtraScroll").Take(panel == "xtraScroll" ? 1 : 2))
                 cb.Checked = true;
+        return view;
     }
 
     [Fact]
     public void DetailViewGroupsThePeriodPerPersonAndChartsItsMonths()
     {
-        var dm = Open(out int peter, out int anna);
-        AddCostsAndIncomes(peter, anna);
-        var main = MainWindow(dm);
-        var view = new UCDetailView2();
-
-        main.SwitchToView(BudgetViewType.vtDetail);
-        CheckAllFilters(view);
+        var view = DetailView(out int peter);
 
         // Seven months from this one; the grouping table shows each person's main types.
         Assert.Equal(M0, view.MainDFrom);
@@ -203,12 +184,7 @@ public class ViewsTests
     [Fact]
     public void DetailViewComparesThePeriodWithThePreviousOneOfTheSameLength()
     {
-        var dm = Open(out int peter, out int anna);
-        AddCostsAndIncomes(peter, anna);
-        var main = MainWindow(dm);
-        var view = new UCDetailView2();
-        main.SwitchToView(BudgetViewType.vtDetail);
-        CheckAllFilters(view);
+        var view = DetailView(out _);
 
         Call(view, "biPeriodAdd_ItemClick", null, null);
 
@@ -233,8 +209,8 @@ public class ViewsTests
     {
         var dm = Open(out int peter, out int anna);
         DateTime year = Functions.GetEvEleje(DateTime.Today);
-        int villany = Category("Villany", KtgFoTipusok.TervezhetoKtg, 2);
-        int fizetes = Category("Fizetés", KtgFoTipusok.TervezhetoBevetel, 7);
+        int villany = AddCategory("Villany", (int)KtgFoTipusok.TervezhetoKtg, 2);
+        int fizetes = AddCategory("Fizetés", (int)KtgFoTipusok.TervezhetoBevetel, 7);
         Ktg(villany, KtgFoTipusok.TervezhetoKtg, peter, 12000m, year.AddDays(14));
         Ktg(villany, KtgFoTipusok.TervezhetoKtg, peter, 24000m, year.AddMonths(1).AddDays(14));
         Ktg(fizetes, KtgFoTipusok.TervezhetoBevetel, anna, 300000m, year.AddDays(5));
@@ -450,7 +426,7 @@ public class ViewsTests
     public void ExportOfTheShownViewWritesItsRowsAndPrintShowsAPreview()
     {
         var dm = Open(out int peter, out int anna);
-        int villany = Category("Villany", KtgFoTipusok.TervezhetoKtg, 2);
+        int villany = AddCategory("Villany", (int)KtgFoTipusok.TervezhetoKtg, 2);
         Ktg(villany, KtgFoTipusok.TervezhetoKtg, peter, 12000m, Functions.GetEvEleje(DateTime.Today).AddDays(14));
         var main = MainWindow(dm);
         new UCYearDetailView();
