@@ -7,7 +7,6 @@ using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
 using DevExpress.XtraTreeList;
 using DevExpress.XtraTreeList.Nodes;
-using FirebirdSql.Data.FirebirdClient;
 
 using static BudgetAtHome.Tests.TestDatabase;
 
@@ -137,7 +136,6 @@ public class StartTests
     public void FirstStartMovesTheTemplateInGoesStraightToTheMainWindowAndTheNextStartRestoresItsViewAndPlace()
     {
         DataModule.Current?.dbConn?.Close();
-        FbConnection.ClearAllPools();
         string empty = Functions.GetEmptyDbName(), template = empty + ".keep";
         File.Copy(empty, template, true);
         File.Delete(Functions.GetDbName());

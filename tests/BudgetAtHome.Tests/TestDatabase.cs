@@ -13,12 +13,7 @@ internal static class TestDatabase
 {
     public static DataModule Open()
     {
-        var previous = DataModule.Current?.dbConn;
-        if (previous != null)
-        {
-            previous.Close();
-            FbConnection.ClearPool(previous);
-        }
+        DataModule.Current?.dbConn?.Close();
         // Deleted, not overwritten: the embedded engine can spin when a file it just closed is
         // written over in place.
         File.Delete(Functions.GetDbName());
