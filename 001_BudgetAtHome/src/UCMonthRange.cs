@@ -1,6 +1,7 @@
 using System;
 using System.Drawing;
 using BudgetAtHome.Classes;
+using BudgetAtHomeDesktop.Common;
 using DevExpress.XtraEditors;
 
 namespace BudgetAtHome
@@ -33,17 +34,17 @@ namespace BudgetAtHome
             get { return fromCenter.AddMonths(cbFrom.SelectedIndex - 12); }
             set
             {
-                fromCenter = new DateTime(value.Year, value.Month, 1);
+                fromCenter = Functions.GetHonapEleje(value);
                 FillCombo(cbFrom, fromCenter);
             }
         }
 
         public DateTime DTo
         {
-            get { return toCenter.AddMonths(cbTo.SelectedIndex - 12 + 1).AddDays(-1); }
+            get { return Functions.GetHonapVege(toCenter.AddMonths(cbTo.SelectedIndex - 12)); }
             set
             {
-                toCenter = new DateTime(value.Year, value.Month, 1);
+                toCenter = Functions.GetHonapEleje(value);
                 FillCombo(cbTo, toCenter);
             }
         }

@@ -43,7 +43,6 @@ namespace BudgetAtHome
         public int DetailLevel { get; set; }
         public int DetailLevelEgyenleg { get; set; }
 
-        private readonly Dictionary<TreeListNode, Szemely> szemelyNodes = new Dictionary<TreeListNode, Szemely>();
         private int focusedNodeId = -1;
         private int focusedColumnIndex;
         private static readonly Brush backBrushHighValueCost = new SolidBrush(ColorsAndBrushes.backBrushHighValueCost);
@@ -68,33 +67,6 @@ namespace BudgetAtHome
         public BudgetCell FocusedCell
         {
             get { return GetCell(tlMain.FocusedNode, tlMain.FocusedColumn == null ? -1 : GetFocusedColIndex()); }
-        }
-
-        /// <summary>
-        /// The person of the focused row.
-        /// </summary>
-        public Szemely FocusedSzemely
-        {
-            get
-            {
-                BudgetCell cell = FocusedCell;
-                if (cell != null)
-                    return DbCache.Current.szemelyList.GetSzemelyObjectById((int)cell.SzemelyId);
-                for (TreeListNode node = tlMain.FocusedNode; node != null; node = node.ParentNode)
-                {
-                    if (szemelyNodes.TryGetValue(node, out Szemely sz))
-                        return sz;
-                }
-                return null;
-            }
-        }
-
-        /// <summary>
-        /// First day of the month of the focused column.
-        /// </summary>
-        public DateTime FocusedColumnDate
-        {
-            get { return Functions.GetHonapEleje(MainDFrom).AddMonths(GetMonthIndex(tlMain.FocusedColumn == null ? -1 : GetFocusedColIndex())); }
         }
 
         /// <summary>
@@ -215,7 +187,6 @@ namespace BudgetAtHome
         {
             base.RefreshView();
             SaveFocusedNode();
-            szemelyNodes.Clear();
 
             RefreshMainGridData();
 
@@ -403,7 +374,7 @@ namespace BudgetAtHome
                 ? BudgetFunctions.GetOsszesitettSzemelyArray(isFirst, ViewMonthMaxIndex, months, colIndexDeltaPersonSummary)
                 : BudgetFunctions.GetSzemelyArray(sz, ViewMonthMaxIndex, months);
             values[0] = sz.Nev;
-            return AddSzemelyNode(sz, values);
+            return AddSzemelyNode(values);
         }
 
         protected TreeListNode AddNodeKoltsegBevetel(string caption, TreeListNode parent, NodeCategory cat, List<BudgetMonth> months, Szemely sz)
@@ -422,7 +393,7 @@ namespace BudgetAtHome
 
         protected TreeListNode AddNodeSzemelyHistoric(Szemely sz, List<BudgetMonth> months)
         {
-            return AddSzemelyNode(sz, BudgetFunctions.GetSzemelyArrayHistoric(sz.Nev, ViewMonthMaxIndex, months));
+            return AddSzemelyNode(BudgetFunctions.GetSzemelyArrayHistoric(sz.Nev, ViewMonthMaxIndex, months));
         }
 
         protected TreeListNode AddNodeKoltsegHonap(string caption, TreeListNode parent, int imageIndex, List<BudgetMonth> months)
@@ -464,7 +435,7 @@ namespace BudgetAtHome
             double yearly = m.Rows.Sum(r => r.YearlySum);
             double monthly = m.Rows.Sum(r => r.MonthlySum);
             double daily = m.Rows.Sum(r => r.DailySum);
-            return AddSzemelyNode(sz, prevPeriodMode
+            return AddSzemelyNode(prevPeriodMode
                 ? new object[] { sz.Nev, null, yearly, monthly, daily }
                 : new object[] { sz.Nev, yearly, monthly, daily });
         }
@@ -508,11 +479,10 @@ namespace BudgetAtHome
 
         #region Private
 
-        private TreeListNode AddSzemelyNode(Szemely sz, object[] values)
+        private TreeListNode AddSzemelyNode(object[] values)
         {
             TreeListNode node = tlMain.AppendNode(values, null);
             node.Tag = Const.cSzemelyNodeTag;
-            szemelyNodes[node] = sz;
             return node;
         }
 
