@@ -8,7 +8,7 @@ using System.Windows.Forms;
 
 namespace BudgetAtHome
 {
-    public partial class FormIdoszakiTerv : Form
+    public partial class FormIdoszakiTerv : DevExpress.XtraEditors.XtraForm
     {
         /// <summary>
         /// Builds one row per person and planned expense type found in the base period, stacked

@@ -202,7 +202,7 @@ namespace BudgetAtHome
       // so switching between month views keeps the range that was shown before the first one.
       if (pViewType == BudgetViewType.vt1Month)
       {
-        if (this.previousView != BudgetViewType.vt1Month)
+        if (this.previousView != BudgetViewType.vt1Month && this.previousView != BudgetViewType.vt3Month)
         {
           this.prevd1 = Functions.GetHonapEleje(this.schedulerControl1.Start);
           DateTime date3 = this.schedulerControl1.Start.AddDays((double) (this.schedulerControl1.DayView.DayCount - 1));
@@ -219,7 +219,7 @@ namespace BudgetAtHome
       }
       else if (pViewType == BudgetViewType.vt3Month)
       {
-        if (this.previousView != BudgetViewType.vt3Month)
+        if (this.previousView != BudgetViewType.vt1Month && this.previousView != BudgetViewType.vt3Month)
         {
           this.prevd1 = Functions.GetHonapEleje(this.schedulerControl1.Start);
           DateTime date3 = this.schedulerControl1.Start.AddDays((double) (this.schedulerControl1.DayView.DayCount - 1));

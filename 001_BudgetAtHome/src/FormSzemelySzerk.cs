@@ -154,7 +154,7 @@ namespace BudgetAtHome {
                     XtraMessageBox.Show( Localization.Current.Get( "$$UserDeletingSuccessfulDoRestart" ), "BudgetAtHome" );
                     DialogResult = DialogResult.None;
                     FormMain.Current.Aborting = true;
-                    FormMain.Current.Close();
+                    Application.Exit();
                 } else {
                     DialogResult = DialogResult.OK;
                 }

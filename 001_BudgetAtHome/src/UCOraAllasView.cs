@@ -444,7 +444,13 @@ namespace BudgetAtHome
                 if (pTag == 3)
                     this.gridOraAllas.ExportToRtf(this.sd.FileName);
                 // Kilistázzuk
-                System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo(this.sd.FileName) { UseShellExecute = true });
+                try
+                {
+                    System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo(this.sd.FileName) { UseShellExecute = true });
+                }
+                catch (System.ComponentModel.Win32Exception)
+                {
+                }
             }
         }
 

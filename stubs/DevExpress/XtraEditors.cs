@@ -46,6 +46,9 @@ namespace DevExpress.XtraEditors
 
     public class XtraForm : Form
     {
+        // The program shows its dialogs without disposing them; Mono's finalizer would tear them down on its own
+        // thread (Form.Dispose(false) lays out the owner there) and end the process. A form is disposed or left.
+        public XtraForm() { GC.SuppressFinalize(this); }
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel();
         public FormBorderEffect FormBorderEffect { get; set; }

@@ -221,11 +221,12 @@ public class SettingsTests
     {
         var dm = TestDatabase.Open();
         dm.InsertDefaultUser();
+        Localization.Current.CurrentCulture = "hu-HU";
         var bszla = new BSzlaList();
         bszla.RefreshList();
         int person = dm.FirstSzemelyId;
         int kategoria = TestDatabase.AddCategory("Villany", (int)KtgFoTipusok.EsetiKtg);
-        TestDatabase.AddKtg(kategoria, (int)KtgFoTipusok.EsetiKtg, person, bszla[0].Id, 12500m, new DateTime(2026, 3, 10), paid: true);
+        TestDatabase.AddKtg(kategoria, (int)KtgFoTipusok.EsetiKtg, person, bszla[0].Id, 12500.5m, new DateTime(2026, 3, 10), paid: true);
         TestDatabase.AddKtg(kategoria, (int)KtgFoTipusok.EsetiKtg, person, bszla[0].Id, 8000m, new DateTime(2026, 4, 10), paid: false);
         var costs = dm.GetSyncList();
 
@@ -249,7 +250,8 @@ public class SettingsTests
         var items = admin.ScanAsync(new ScanRequest("Costs")).GetAwaiter().GetResult().Items;
         Assert.Equal(costs.Count, items.Count);
         var paid = items.Single(i => i["CostsKey"].S == $"client1_{costs[0].KtgId}");
-        Assert.Equal("-12500", paid["Amount"].N);
+        // Numbers go in culture-independent: a comma decimal separator would make DynamoDB refuse the batch.
+        Assert.Equal("-12500.5", paid["Amount"].N);
         Assert.Equal("Villany", paid["CostTypeName"].S);
         Assert.Equal("EsetiKtg", paid["CostType"].S);
         Assert.True(paid["AmountDetails"].M["IsPaid"].BOOL);

@@ -250,9 +250,11 @@ public class StartTests
         Assert.Equal(BudgetFunctions.GetFtString(400000), Label(main, "lAktBevetel"));
         Assert.Equal(BudgetFunctions.GetFtString(9000), Label(main, "lElozoOsszKtg"));
 
-        // Each item by date with the running balance.
+        // Each item by date with the running balance, over the range shown before the month views (the year view's).
+        Click(Field<BarItem>(main, "barBI3MonthView"));
         Click(Field<BarItem>(main, "barBITortenetiNezet"));
         rows = Rows(main);
+        Assert.Contains(M0.AddMonths(1).ToString("yyyy. MMMM"), rows.Keys);
         Assert.Equal(new object[] { 400000d, 391000d, "" }, rows[M0.AddDays(2).ToString("dd. dddd") + ", Fizetes"]);
         Assert.Equal(new object[] { -10000d, 381000d, "" }, rows[M0.AddDays(4).ToString("dd. dddd") + ", Villany"]);
         Assert.Contains(M0.ToString("yyyy. MMMM"), rows.Keys);

@@ -425,21 +425,21 @@ public class ViewsTests
     [Fact]
     public void ExportOfTheShownViewWritesItsRowsAndPrintShowsAPreview()
     {
-        var dm = Open(out int peter, out int anna);
-        int villany = AddCategory("Villany", (int)KtgFoTipusok.TervezhetoKtg, 2);
-        Ktg(villany, KtgFoTipusok.TervezhetoKtg, peter, 12000m, Functions.GetEvEleje(DateTime.Today).AddDays(14));
+        var dm = Open(out _, out _);
+        AddMeters();
         var main = MainWindow(dm);
-        new UCYearDetailView();
-        main.SwitchToView(BudgetViewType.vtYearDetail);
+        SaveReadings((0, new DateTime(2026, 1, 31), 1000m), (0, new DateTime(2026, 2, 28), 1150m));
+        new UCOraAllasView();
+        main.SwitchToView(BudgetViewType.vtClocks);
         string path = Path.Combine(Path.GetTempPath(), "h6-export-" + Guid.NewGuid() + ".xlsx");
 
+        // The file is written and the program goes on, though nothing here opens a spreadsheet.
         Answering(() => Call(main, "biExportXlsx_ItemClick", null, null), savePath: path);
 
         string file = System.Net.WebUtility.HtmlDecode(File.ReadAllText(path));
         File.Delete(path);
-        Assert.Contains("Villany (1 tétel)</td>", file);
-        Assert.Contains("<td>" + DbCache.Current.szemelyList.GetSzemelyObjectById(peter).Nev + "</td>", file);
-        Assert.Contains("<td>Éves</td><td>Havi</td><td>Napi</td>", file);
+        Assert.Contains("<td>Dátum</td><td>Villany nappali</td>", file);
+        Assert.Contains("<td>1150</td><td>150</td>", file);
 
         Assert.Single(Answering(() => Call(main, "biPrint_ItemClick", null, null)));
     }

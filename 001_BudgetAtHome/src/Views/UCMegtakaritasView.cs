@@ -104,9 +104,14 @@ namespace BudgetAtHome.Views
                     case 2: gridMegtakaritas.ExportToPdf(sd.FileName); break;
                     case 3: gridMegtakaritas.ExportToRtf(sd.FileName); break;
                 }
-                // UseShellExecute must be true on .NET 6 so the file opens in its associated
-                // application instead of being started as a program.
-                System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo(sd.FileName) { UseShellExecute = true });
+                // Opened in its associated application where the machine has one; the file stays written either way.
+                try
+                {
+                    System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo(sd.FileName) { UseShellExecute = true });
+                }
+                catch (System.ComponentModel.Win32Exception)
+                {
+                }
             }
         }
 

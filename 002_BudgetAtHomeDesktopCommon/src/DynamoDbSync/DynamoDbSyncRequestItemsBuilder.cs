@@ -1,3 +1,4 @@
+using System.Globalization;
 using Amazon.DynamoDBv2.Model;
 using BudgetAtHomeDesktop.Common.Model;
 
@@ -21,8 +22,6 @@ namespace BudgetAtHomeDesktop.Common.DynamoDbSync
 
             foreach (var r in items)
             {
-                // Numbers go in as strings via ToString under the current culture, so a comma
-                // decimal separator would not parse as a DynamoDB number.
                 var writeReq = new WriteRequest
                 {
                     PutRequest = new PutRequest
@@ -31,16 +30,16 @@ namespace BudgetAtHomeDesktop.Common.DynamoDbSync
                         {
                             { "CostsKey", new AttributeValue { S = $"{clientGuid}_{r.KtgId.ToString()}" } },
                             { "CostsSortKey", new AttributeValue { S = r.ValosDatum.ToString() } },
-                            { "Amount", new AttributeValue { N = r.ValosErtek.ToString() } },
+                            { "Amount", new AttributeValue { N = r.ValosErtek.ToString(CultureInfo.InvariantCulture) } },
                             {
                                 "AmountDetails",
                                 new AttributeValue
                                 {
                                     M = new Dictionary<string, AttributeValue>
                                     {
-                                        { "ActualAmount", new AttributeValue { N = (r.TenyErtek ?? r.TervErtek).ToString() } },
+                                        { "ActualAmount", new AttributeValue { N = (r.TenyErtek ?? r.TervErtek).ToString(CultureInfo.InvariantCulture) } },
                                         { "ActualDate", new AttributeValue { S = r.ValosDatum.ToString() } },
-                                        { "PlannedAmount", new AttributeValue { N = r.TervErtek.ToString() } },
+                                        { "PlannedAmount", new AttributeValue { N = r.TervErtek.ToString(CultureInfo.InvariantCulture) } },
                                         { "PlannedDate", new AttributeValue { S = r.Esedekes.ToString() } },
                                         { "IsPaid", new AttributeValue { BOOL = r.Fizetve } }
                                     }
@@ -55,7 +54,7 @@ namespace BudgetAtHomeDesktop.Common.DynamoDbSync
                                 {
                                     M = new Dictionary<string, AttributeValue>
                                     {
-                                        { "Id", new AttributeValue { N = r.KtgTipus.ToString() } },
+                                        { "Id", new AttributeValue { N = r.KtgTipus.ToString(CultureInfo.InvariantCulture) } },
                                         { "Name", new AttributeValue { S = r.KtgTipusNev.ToString() } },
                                         { "Icon", new AttributeValue { S = r.KepResourceName.ToString() } }
                                     }
@@ -69,7 +68,7 @@ namespace BudgetAtHomeDesktop.Common.DynamoDbSync
                                 {
                                     M = new Dictionary<string, AttributeValue>
                                     {
-                                        { "Id", new AttributeValue { N = r.SzemelyId.ToString() } },
+                                        { "Id", new AttributeValue { N = r.SzemelyId.ToString(CultureInfo.InvariantCulture) } },
                                         { "Name", new AttributeValue { S = r.SzemelyNev.ToString() } },
                                     }
                                 }
