@@ -154,7 +154,7 @@ namespace BudgetAtHome {
                     XtraMessageBox.Show( Localization.Current.Get( "$$UserDeletingSuccessfulDoRestart" ), "BudgetAtHome" );
                     DialogResult = DialogResult.None;
                     FormMain.Current.Aborting = true;
-                    Application.Exit();
+                    Environment.Exit(0);
                 } else {
                     DialogResult = DialogResult.OK;
                 }
