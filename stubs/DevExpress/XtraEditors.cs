@@ -47,7 +47,8 @@ namespace DevExpress.XtraEditors
     public class XtraForm : Form
     {
         // The program shows its dialogs without disposing them; Mono's finalizer would tear them down on its own
-        // thread (Form.Dispose(false) lays out the owner there) and end the process. A form is disposed or left.
+        // thread (Form.Dispose(false) lays out the owner there) and end the process. So a form is disposed only
+        // by the code that opened it, or not at all.
         public XtraForm() { GC.SuppressFinalize(this); }
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel();
