@@ -102,6 +102,10 @@ namespace BudgetAtHome {
 		}
 
 		private void Client_DownloadFileCompleted(object sender, AsyncCompletedEventArgs e) {
+			if (e.Cancelled || e.Error != null) {
+				XtraMessageBox.Show("Hiba a frissítés letöltése közben." + (e.Error != null ? " A hiba eredeti szövege:\n" + e.Error.Message : ""), "BudgetAtHome");
+				return;
+			}
 			FormNewVersion.Current.Completed();
 		}
 
