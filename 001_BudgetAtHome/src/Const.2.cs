@@ -494,7 +494,7 @@ namespace BudgetAtHome
                 later = temp;
             }
 
-            return 12 * (earlier.Year - later.Year) + startDate.Month - endDate.Month - 1;
+            return 12 * (earlier.Year - later.Year) + earlier.Month - later.Month - 1;
         }
 
         /// <summary>
