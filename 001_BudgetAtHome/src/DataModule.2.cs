@@ -182,9 +182,10 @@ namespace BudgetAtHome
         public System.Data.DataTable GetDataTableBySql(String pSql)
         {
             System.Data.DataTable dataTable = null;
+            FbCommand fbCommand = null;
             try
             {
-                FbCommand fbCommand = new FbCommand
+                fbCommand = new FbCommand
                 {
                     CommandText = pSql,
                     Connection = dbConn
@@ -202,6 +203,7 @@ namespace BudgetAtHome
             }
             catch (Exception e)
             {
+                fbCommand?.Transaction?.Rollback();
                 MessageBox.Show("Hiba:\n" + e.ToString());
             }
             return dataTable;
@@ -266,6 +268,7 @@ namespace BudgetAtHome
             }
             catch (Exception e)
             {
+                fbCommand?.Transaction?.Rollback();
                 MessageBox.Show("Hiba:\n" + e.ToString());
             }
             return dataTable;
