@@ -142,9 +142,10 @@ namespace BudgetAtHome
         public DataTable GetDataTableBySql(string pSql)
         {
             DataTable dtTable = null;
+            FbCommand tFbCmd = null;
             try
             {
-                FbCommand tFbCmd = new FbCommand();
+                tFbCmd = new FbCommand();
 
                 tFbCmd.CommandText = pSql;
                 tFbCmd.Connection = dbConn;
@@ -162,6 +163,8 @@ namespace BudgetAtHome
             }
             catch (Exception e)
             {
+                if (tFbCmd != null && tFbCmd.Transaction != null)
+                    tFbCmd.Transaction.Rollback();
                 MessageBox.Show("Hiba:\n" + e.ToString());
             }
             return dtTable;
@@ -230,6 +233,8 @@ namespace BudgetAtHome
             }
             catch (Exception e)
             {
+                if (tFbCmd != null && tFbCmd.Transaction != null)
+                    tFbCmd.Transaction.Rollback();
                 MessageBox.Show("Hiba:\n" + e.ToString());
             }
             return dtTable;
