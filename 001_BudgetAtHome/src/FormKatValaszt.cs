@@ -74,6 +74,8 @@ namespace BudgetAtHome
 
             // Gallery-s galÃ©ria feltÃ¶ltÃ©se a kategÃ³ria lista szerint
             // GyÃ¶kÃ©relem Ãºj csoport lÃ©trehozÃ¡sa
+            if (groupMain != null)
+                gcKategoria.Gallery.Groups.Remove(groupMain);
             groupMain = new GalleryItemGroup();
             groupMain.Caption = "Új kategória hozzáadása";
             gcKategoria.Gallery.Groups.Add(groupMain);
@@ -83,6 +85,8 @@ namespace BudgetAtHome
             // Clear any index left from an earlier use of the form.
             selectedCategoryIndex = -1;
 
+            if (imageCombo != null)
+                gridValaszt.RepositoryItems.Remove(imageCombo);
             imageCombo = gridValaszt.RepositoryItems.Add("ImageComboBoxEdit") as RepositoryItemImageComboBox;
             // ImageCollection Ã¶sszeÃ¡llÃ­tÃ¡sa
             gridImages = new ImageCollection();
