@@ -144,6 +144,8 @@ namespace BudgetAtHome {
     /// order; grouping and filtering are switched off in the designer.
     /// </summary>
     private void Szerkeszt () {
+      if (gridViewValaszt.FocusedRowHandle < 0)
+        return;
       selectedBudgetObject = ktglist[gridViewValaszt.FocusedRowHandle];
       // Assigning DialogResult closes the modal form and hands the result to the caller.
       DialogResult = DialogResult.OK;
