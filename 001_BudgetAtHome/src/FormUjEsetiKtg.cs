@@ -151,9 +151,10 @@ namespace BudgetAtHome
             leKiHelyett.Properties.NullText = l.Get("$$Unknown");
             lMegjegyzes.Text = l.Get("$$Note");
 
-            // Preselects the last chosen person. Save stores the choice only after a successful
-            // commit.
-            FormMain.Current.InitSzemelyLookupUtolsoKivalasztott(leKiFizeti);
+            // Preselects the last chosen person unless an existing entry is edited. Save stores
+            // the choice only after a successful commit.
+            if (openMode != FormOpenMode.omEdit)
+                FormMain.Current.InitSzemelyLookupUtolsoKivalasztott(leKiFizeti);
         }
 
         /// <summary>
@@ -363,7 +364,11 @@ namespace BudgetAtHome
                 tipusId = ucKtgTipus.TipusId;
                 bool OnlinetipusFrissitesSzukseges = ucKtgTipus.OnlinetipusFrissitesSzukseges;
 
-                if (MultiPersonEditing)
+                if (openMode == FormOpenMode.omEditCategory)
+                {
+                    // Category-only editing writes no cost rows.
+                }
+                else if (MultiPersonEditing)
                 {
                     // A hidden "already settled" box counts as unchecked. In multi-person mode
                     // each panel becomes its own row with the same category and date. For example,
