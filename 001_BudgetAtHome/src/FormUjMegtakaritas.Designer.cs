@@ -497,7 +497,7 @@ namespace BudgetAtHome
 			{
 				this.deDatum.DateTime = obj.Datum;
 				this.ceEgyenleg.Value = obj.EgyenlegErtek;
-				this.leSzemely.EditValue = obj.SzemelyId;
+				this.leSzemely.EditValue = obj.BSzlaId;
 				this.memo.Text = this.obj.Megjegyzes;
 				this.ActualDevizanem = obj.Devizanem;
 			}
