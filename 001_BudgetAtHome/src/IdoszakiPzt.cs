@@ -126,9 +126,8 @@ namespace BudgetAtHome
                 list.OrderBy(rc => rc.ValosDatum).ThenBy(rc2 => rc2.Erosseg));
 
 
-            // The opening balance is read at the day before the date Functions.GetHonapEleje
-            // returns for pDFrom, not at pDFrom itself.
-            double nyitoEgyenleg = DataModule.Current.GetEgyenlegAtDate(szo.Id, Functions.GetHonapEleje(pDFrom).AddDays(-1));
+            // The opening balance is read at the day before pDFrom.
+            double nyitoEgyenleg = DataModule.Current.GetEgyenlegAtDate(szo.Id, pDFrom.AddDays(-1));
 
             double zaroEgyenleg = 0;
             double goingEgyenleg = nyitoEgyenleg;
@@ -161,11 +160,11 @@ namespace BudgetAtHome
                 }
             }
 
-            // Closing balance is opening plus incomes minus expenses. It is overridden only when
-            // the last sorted row is a checkpoint. For example, opening 1000, income 500 and
+            // Closing balance is the final running balance, so a checkpoint resets it and later
+            // transactions continue from it. For example, opening 1000, income 500 and
             // expense 200 give 1300, but a final checkpoint of 1250 gives 1250. With no rows the
             // closing balance equals the opening balance.
-            zaroEgyenleg = nyitoEgyenleg + osszBevet - osszKiad;
+            zaroEgyenleg = goingEgyenleg;
             if (listCopy.Any() && listCopy[listCopy.Count - 1].Erosseg == 1)
             {
                 zaroEgyenleg = listCopy[listCopy.Count - 1].ValosErtekIrannyal;
