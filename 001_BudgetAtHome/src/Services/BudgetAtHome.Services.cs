@@ -107,9 +107,8 @@ public class OneMonthCalculatorService : IMonthCalculatorService
 		foreach (long szemelyId in DbCache.Current.GetLathatoSzemelyek(dfrom, dto).Select(szo => szo.Id))
 		{
 			DateTime dfrommonth = Functions.GetHonapEleje(dfrom);
-			// The first period ends at the month end of dto, not of dfrom. Later periods end at
-			// their own month end.
-			DateTime dtomonth = Functions.GetHonapVege(dto);
+			// Each period, the first included, ends at its own month end.
+			DateTime dtomonth = Functions.GetHonapVege(dfrom);
 
 			int idx = 0;
 			while (dfrommonth < dto)
