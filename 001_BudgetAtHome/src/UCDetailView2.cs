@@ -471,8 +471,8 @@ namespace BudgetAtHome
 
         /// <summary>
         /// The All state is copied to every category button (tag above -1). SelectedCategories is
-        /// cleared first. Only buttons whose state actually changes re-enter cbFilter_Click and are
-        /// added back.
+        /// cleared first. Only buttons whose state actually changes re-enter cbFilter_Click; every
+        /// checked category is added back here.
         /// </summary>
         private void cbAll_Click(object sender, EventArgs e)
         {
@@ -502,7 +502,11 @@ namespace BudgetAtHome
                 {
                     cb = c as CheckButton;
                     if (Convert.ToInt32(cb.Tag) > -1)
+                    {
                         cb.Checked = bchk;
+                        if (bchk && SelectedCategories.IndexOf(Convert.ToInt32(cb.Tag)) < 0)
+                            SelectedCategories.Add(Convert.ToInt32(cb.Tag));
+                    }
                 }
             }
 
@@ -882,6 +886,7 @@ namespace BudgetAtHome
         /// </summary>
         private void cbReszletesKategoria_CheckedChanged(object sender, EventArgs e)
         {
+            SelectedCategories.Clear();
             InitFilterButtons();
         }
 
@@ -966,19 +971,13 @@ namespace BudgetAtHome
         }
 
         /// <summary>
-        /// With two periods this is the day before MainDFrom, matching the comparison period end.
+        /// This is always MainDTo, so the main period stays loaded alongside the comparison period.
         /// </summary>
         private DateTime FullDTo
         {
             get
             {
-                DateTime result = MainDTo;
-                if (visiblePeriods > 1)
-                {
-                    result = MainDFrom.AddDays(-1);
-                }
-
-                return result;
+                return MainDTo;
             }
         }
         #endregion
