@@ -127,9 +127,9 @@ namespace BudgetAtHome
                 DateTime DFrom = Functions.GetHonapEleje(MainDFrom);
                 DateTime DTo = Functions.GetHonapVege(MainDFrom);
 
-                // The running balance starts from the balance on the day before the range begins,
+                // The running balance starts from the balance on the day before the first month begins,
                 // so the first row of the first month already carries everything before it.
-                double gongyolt = DataModule.Current.GetEgyenlegAtDate(szemelyId, MainDFrom.AddDays(-1));
+                double gongyolt = DataModule.Current.GetEgyenlegAtDate(szemelyId, DFrom.AddDays(-1));
 
 
                 // A month is included while its first day is before the range end.
