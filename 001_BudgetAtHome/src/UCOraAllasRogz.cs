@@ -127,6 +127,11 @@ namespace BudgetAtHome
                 result = false;
                 cbOra.BackColor = this.cHibasErtek;
             }
+            if (deDatum.EditValue == null)
+            {
+                result = false;
+                deDatum.BackColor = this.cHibasErtek;
+            }
             if (ceOraAllas.EditValue == null || ceOraAllas.Value < 0)
             {
                 result = false;
