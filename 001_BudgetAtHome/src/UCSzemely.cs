@@ -90,7 +90,7 @@ namespace BudgetAtHome
 
         private void cardView1_CustomDrawCardCaption(object sender, CardCaptionCustomDrawEventArgs e)
         {
-            if (DbCache.Current.szemelyList[e.RowHandle].Torolt)
+            if (szemelyek[e.RowHandle].Torolt)
                 e.CardCaption = String.Format(Localization.Current.Get("$$DeletedPersonPrefix"), szemelyek[e.RowHandle].Nev);
             else
                 e.CardCaption = szemelyek[e.RowHandle].Nev;
@@ -115,9 +115,13 @@ namespace BudgetAtHome
                     if (DataModule.Current.DeleteUser(ValueFunctions.GetValueLong(r02row, "SZ_ID")))
                     {
                         DbCache.Current.szemelyList.RefreshList();
+                        szemelyek.Clear();
+                        foreach (Szemely szem in DbCache.Current.szemelyList)
+                            if (!szem.Torolt)
+                                szemelyek.Add(szem);
                         // Clearing the source first makes the grid rebind to the refreshed list.
                         gridSzemely.DataSource = null;
-                        gridSzemely.DataSource = DbCache.Current.szemelyList;
+                        gridSzemely.DataSource = szemelyek;
                     }
                 }
         }
@@ -155,9 +159,9 @@ namespace BudgetAtHome
                             cmd.ExecuteNonQuery();
                         }
                     }
-                    else if (szem.Id == -1 && szem.Torolt)
+                    else if (szem.Id == -1 && !szem.Torolt)
                     {
-                        FbCommand cmd = new FbCommand(DataModule.Sql.SQL_INSSZEMELY, DataModule.Current.dbConn);
+                        FbCommand cmd = new FbCommand(DataModule.Sql.SQL_INSSZEMELY, DataModule.Current.dbConn, dbTran);
                         cmd.Parameters.AddWithValue("SZ_NEV", szem.Nev);
                         cmd.Parameters.AddWithValue("SZ_NEM", szem.Nem);
                         cmd.Parameters.AddWithValue("SZ_SORREND", szem.Sorrend);
@@ -168,7 +172,7 @@ namespace BudgetAtHome
 
 
                         // Alapértelmezett alszámla létrehozása
-                        FbCommand cmdB = new FbCommand(DataModule.Sql.SQL_INSBSZLA, DataModule.Current.dbConn);
+                        FbCommand cmdB = new FbCommand(DataModule.Sql.SQL_INSBSZLA, DataModule.Current.dbConn, dbTran);
                         // The default sub-account is tied to the person by the generator value in
                         // id, and is kept in forints.
                         cmdB.Parameters.AddWithValue("BSZLA_SZID", id);
