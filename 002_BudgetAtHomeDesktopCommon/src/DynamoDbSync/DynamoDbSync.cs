@@ -49,8 +49,8 @@ namespace BudgetAtHomeDesktop.Common.DynamoDbSync
             var builder = new DynamoDbSyncRequestItemsBuilder();
             var requests = new List<BatchWriteItemRequest>();
             int count = 0;
-            // An empty sequence still yields one request with no write requests.
-            do
+            // An empty sequence yields no requests.
+            while (count < items.Count())
             {
                 // Skip, Take and Count re-enumerate items on every pass, so pass a materialized
                 // list rather than a lazy query.
@@ -67,7 +67,7 @@ namespace BudgetAtHomeDesktop.Common.DynamoDbSync
                 };
                 requests.Add(batchWriteItemRequest);
                 count += itemsToProcess.Count;
-            } while (count < items.Count());
+            }
             return requests;
         }
         
