@@ -357,7 +357,7 @@ namespace BudgetAtHomeDesktop.Common
                 baseDate = endDateT;
                 endDateT = Temp;
             }
-            return 12 * (baseDate.Year - endDateT.Year) + (startDate.Month - endDate.Month - 1);
+            return 12 * (baseDate.Year - endDateT.Year) + (baseDate.Month - endDateT.Month - 1);
         }
         /// <summary>
         /// Time parts count, and Convert.ToInt32 rounds to the nearest whole day with halves going
