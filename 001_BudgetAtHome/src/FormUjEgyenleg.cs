@@ -61,7 +61,9 @@ namespace BudgetAtHome
             this.lDeviza.Text = z.Currency;
             // localize end
 
-            FormMain.Current.InitSzemelyLookupUtolsoKivalasztott(this.leSzemely);
+            // An existing balance keeps its stored person.
+            if (this.egyenlegObject == null)
+                FormMain.Current.InitSzemelyLookupUtolsoKivalasztott(this.leSzemely);
         }
 
         /// <summary>

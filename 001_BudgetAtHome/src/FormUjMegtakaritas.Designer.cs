@@ -403,7 +403,9 @@ namespace BudgetAtHome
 			this.Text = loc.Get("$$NewSaving");
 			this.memo.Properties.NullValuePrompt = loc.Get("$$Note");
 			this.lEgyenlege.Text = string.Format(loc.Get("$$PersonsSaving"), this.leSzemely.Text);
-			FormMain.Current.InitSzemelyLookupUtolsoKivalasztott(this.leSzemely);
+			// An existing entry keeps its stored account.
+			if (this.obj == null)
+				FormMain.Current.InitSzemelyLookupUtolsoKivalasztott(this.leSzemely);
 		}
 
 		private void FormUjMegtakaritas_Shown(object sender, System.EventArgs e)

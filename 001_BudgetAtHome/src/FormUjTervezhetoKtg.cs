@@ -125,7 +125,9 @@ namespace BudgetAtHome
                 lKiFizeti.Text = loc.Get("$$SavingToWho");
             }
 
-            FormMain.Current.InitSzemelyLookupUtolsoKivalasztott(leKiFizeti);
+            // An existing entry keeps its stored payer.
+            if (openMode != FormOpenMode.omEdit)
+                FormMain.Current.InitSzemelyLookupUtolsoKivalasztott(leKiFizeti);
         }
 
         private void deIdotartam_DateTimeChanged(object? sender, EventArgs? e)
