@@ -218,7 +218,7 @@ namespace BudgetAtHome
                 if (openMode == FormOpenMode.omEdit)
                 {
                     ceTerv.Value = (decimal)initBudgetObject.TervErtek;
-                    leKiFizeti.EditValue = Convert.ToInt32(initBudgetObject.SzemelyId);
+                    leKiFizeti.EditValue = initBudgetObject.BSzlaId;
                     deIdotartam.DateTime = initBudgetObject.Esedekes;
                 }
             }

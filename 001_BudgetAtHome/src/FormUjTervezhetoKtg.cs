@@ -323,7 +323,7 @@ namespace BudgetAtHome
                 if (openMode == FormOpenMode.omEdit)
                 {
                     ceTerv.Value = (decimal)initBudgetObject.TervErtek;
-                    leKiFizeti.EditValue = Convert.ToInt32(initBudgetObject.SzemelyId);
+                    leKiFizeti.EditValue = initBudgetObject.BSzlaId;
                     cbIsmeretlen.Checked = initBudgetObject.IsmeretlenHossz;
                     deIdotartam.DateTime = initBudgetObject.Esedekes;
                     int liKtgSurGyak = DbCache.Current.ktgList.GetFrequencyBudgetObjects(initBudgetObject);
