@@ -518,6 +518,10 @@ namespace BudgetAtHome
 
         private void InsKoltseg(DateTime pDate, int pTipus)
         {
+            // Category-only editing writes no cost rows.
+            if (openMode == FormOpenMode.omEditCategory)
+                return;
+
             FbCommand cmSql = new FbCommand(BudgetAtHomeDesktop.Common.DataModule.Sql.SQL_INSKTG, BudgetAtHomeDesktop.Common.DataModule.Current.dbConn, trans);
 
             // K_SZEMELY gets the person id, or -1 if the account is not in bszlaList. K_BSZLAID
