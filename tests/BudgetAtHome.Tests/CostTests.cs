@@ -259,6 +259,11 @@ public class CostTests
         Assert.Equal(2, items.Count);
         Assert.Equal(10000, items.Single(k => k.SzemelyId == Person(Account(0)).Id).ValosErtek);
         Assert.Equal(4000, items.Single(k => k.SzemelyId == Person(second).Id).ValosErtek);
+
+        // Editing the second person's item shows her account, not the one chosen last.
+        var edit = new FormUjEsetiKtg();
+        edit.InitForm(KtgFoTipusok.EsetiBevetel, FormOpenMode.omEdit, items.Single(k => k.SzemelyId == Person(second).Id));
+        Assert.Equal(second, Convert.ToInt32(Field<LookUpEdit>(edit, "leKiFizeti").EditValue));
     }
 
     [Fact]
@@ -428,6 +433,13 @@ public class CostTests
         Assert.Equal(DialogResult.OK, choose.DialogResult);
         Assert.Equal(second.KtgId, choose.selectedBudgetObject.KtgId);
         Assert.Equal(new[] { second.KtgId }, Items("Posta").Select(k => k.KtgId));
+
+        // With the last one deleted too, a double-click on the empty grid chooses nothing.
+        choose.DialogResult = DialogResult.None;
+        using (AnswerOk())
+            Call(choose, "Torol");
+        Call(choose, "gridValaszt_DoubleClick", grid, EventArgs.Empty);
+        Assert.Equal(DialogResult.None, choose.DialogResult);
     }
 
     [Fact]

@@ -101,6 +101,7 @@ public class MoneyTests
         TestDatabase.AddKtg(income, (int)KtgFoTipusok.EsetiBevetel, person.Id, bszla.Id, 50000m, new DateTime(2026, 3, 5), paid: true);
         TestDatabase.AddKtg(cost, (int)KtgFoTipusok.EsetiKtg, person.Id, bszla.Id, 12500m, new DateTime(2026, 3, 10), paid: true);
         AddBalance(new DateTime(2026, 3, 31), 137000m);
+        TestDatabase.AddKtg(cost, (int)KtgFoTipusok.EsetiKtg, person.Id, bszla.Id, 7000m, new DateTime(2026, 4, 2), paid: true);
 
         var dialog = new IdoszakiPenztarJelentes();
         Assert.Equal(person.Id, dialog.Szemely.Id);
@@ -120,6 +121,14 @@ public class MoneyTests
         Assert.Equal(12500.ToString(Money), Field<XRLabel>(report, "labelOsszKiad").Text);
         Assert.Equal(137000.ToString(Money), Field<XRLabel>(report, "labelZaroEgyenleg").Text);
         Assert.Equal("havi zárás", Field<XRLabel>(report, "labelMegjegyzes").Text);
+
+        // From the middle of March the income before it is in the opening balance, and the period
+        // closes at the running balance after the month-end balance.
+        report = new IdoszakiPzt();
+        report.Init(person, null, new DateTime(2026, 3, 8), new DateTime(2026, 4, 30));
+        Assert.Equal(new double[] { 137500, 137000, 130000 }, ((IEnumerable<ReportClass>)report.DataSource).Select(r => r.Egyenleg));
+        Assert.Equal(150000.ToString(Money), Field<XRLabel>(report, "labelNyitoEgyenleg").Text);
+        Assert.Equal(130000.ToString(Money), Field<XRLabel>(report, "labelZaroEgyenleg").Text);
     }
 
     [Fact]

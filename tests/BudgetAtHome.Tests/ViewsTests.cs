@@ -372,6 +372,10 @@ public class ViewsTests
         Assert.Equal(new[] { Localization.Current.Get("$$SetSameDataTwice") }, Answering(() => Call(form, "btnOK_Click", null, EventArgs.Empty)));
         Field<ComboBoxEdit>(rows[0], "cbOra").SelectedIndex = -1;
         Assert.Equal(new[] { Localization.Current.Get("$$IncompleteInputData") }, Answering(() => Call(form, "btnOK_Click", null, EventArgs.Empty)));
+        // So is a row whose date was cleared.
+        Field<ComboBoxEdit>(rows[0], "cbOra").SelectedIndex = 1;
+        Field<DateEdit>(rows[0], "deDatum").EditValue = null;
+        Assert.Equal(new[] { Localization.Current.Get("$$IncompleteInputData") }, Answering(() => Call(form, "btnOK_Click", null, EventArgs.Empty)));
         Assert.Equal(1, Convert.ToInt32(DataModule.Current.GetDataTableBySql("SELECT COUNT(*) FROM ORAALLAS").Rows[0][0]));
     }
 
