@@ -51,7 +51,7 @@ public class DbCache
     {
         this.szemelyList = new SzemelyList();
         this.szemelyList.RefreshList();
-        if (!this.szemelyList.Any<Szemely>())
+        if (!this.szemelyList.Any())
         {
             DataModule.Current.InsertDefaultUser();
             this.szemelyList.RefreshList();
@@ -118,19 +118,18 @@ public class DbCache
     {
         // A person is listed when not deleted, either flagged visible or view-all mode is on, and
         // not aborted within dfrom to dto.
-        return DbCache.Current.szemelyList.Where<Szemely>((Func<Szemely, bool>) (sz =>
+        return DbCache.Current.szemelyList.Where(sz =>
         {
             if (!sz.Torolt && (sz.Lathato || FormMain.Current.ViewAllMode))
                 return !sz.CalculateSzemelyAborted(dfrom, dto);
             return false;
-        }));
+        });
     }
 
     /// <summary>
     /// Same filter as above but without the date-range check.
     /// </summary>
     public int[] GetVisiblePersonsIds() =>
-        DbCache.Current.szemelyList.Where<Szemely>((Func<Szemely, bool>)
-            (sz => !sz.Torolt && (sz.Lathato || FormMain.Current.ViewAllMode))).Select<Szemely, int>((Func<Szemely, int>)
-            (sz => sz.Id)).ToArray<int>();
+        DbCache.Current.szemelyList.Where(sz => !sz.Torolt && (sz.Lathato || FormMain.Current.ViewAllMode))
+            .Select(sz => sz.Id).ToArray();
 }

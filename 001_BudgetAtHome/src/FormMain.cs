@@ -46,7 +46,7 @@ namespace BudgetAtHome
 
     private void ShowCostRePlanner()
     {
-      int num = (int) new FormIdoszakiTerv().ShowDialog();
+      new FormIdoszakiTerv().ShowDialog();
       // The ktg cache is reloaded whatever the dialog returned, so any replanning shows in the
       // view.
       DbCache.Current.ktgList.RefreshList();
@@ -67,14 +67,14 @@ namespace BudgetAtHome
       IdoszakiPenztarJelentes penztarJelentes = new IdoszakiPenztarJelentes();
       if (penztarJelentes.ShowDialog() != DialogResult.OK)
         return;
-      this.ShowReportAt(penztarJelentes.Szemely, (string) null, penztarJelentes.DFrom, penztarJelentes.DTo);
+      this.ShowReportAt(penztarJelentes.Szemely, null, penztarJelentes.DFrom, penztarJelentes.DTo);
     }
 
     private void ShowAddSaving()
     {
       FormUjMegtakaritas formUjMegtakaritas = new FormUjMegtakaritas();
-      formUjMegtakaritas.InitForm((BudgetAtHome.FbModel.Megtakaritas) null);
-      int num1 = (int) formUjMegtakaritas.ShowDialog();
+      formUjMegtakaritas.InitForm(null);
+      formUjMegtakaritas.ShowDialog();
       // Refreshes whatever the dialog result was.
       this.RefreshActualView();
     }
@@ -87,13 +87,13 @@ namespace BudgetAtHome
         // message, so the message uses the old language.
         DataModule.Current.Settings.Language = language;
         BudgetAtHome.Classes.Localization current = BudgetAtHome.Classes.Localization.Current;
-        int num = (int) XtraMessageBox.Show(current.Get("$$ConfirmLanguageSwitch"), "BudgetAtHome");
+        XtraMessageBox.Show(current.Get("$$ConfirmLanguageSwitch"), "BudgetAtHome");
         BudgetAtHome.Classes.Localization.Current.CurrentCulture = language;
       }
       catch (Exception ex)
       {
         BudgetAtHome.Classes.Localization current = BudgetAtHome.Classes.Localization.Current;
-        int num = (int) XtraMessageBox.Show(current.Get("$$ErrorChangingLanguage") + "\n" + ex.Message, "BudgetAtHome");
+        XtraMessageBox.Show(current.Get("$$ErrorChangingLanguage") + "\n" + ex.Message, "BudgetAtHome");
       }
     }
 
@@ -117,7 +117,7 @@ namespace BudgetAtHome
     {
       FormAllMoney formAllMoney = new FormAllMoney();
       formAllMoney.InitForm();
-      int num2 = (int) formAllMoney.ShowDialog();
+      formAllMoney.ShowDialog();
       formAllMoney.Close();
     }
 
@@ -280,9 +280,9 @@ namespace BudgetAtHome
       // Reloads scheduler data only after Start and DayCount hold the new range.
       this.schedulerControl1.RefreshData();
       if (pViewType == BudgetViewType.vt1Month)
-        this.ViewCaption = string.Format(current.Get("$$OneMonthViewCaption"), (object) view.MainDFrom.ToString("yyyy. MMMM"));
+        this.ViewCaption = string.Format(current.Get("$$OneMonthViewCaption"), view.MainDFrom.ToString("yyyy. MMMM"));
       if (pViewType == BudgetViewType.vt3Month)
-        this.ViewCaption = string.Format(current.Get("$$ThreeMonthViewCaption"), (object) view.MainDFrom.ToString("MMM"), (object) view.MainDTo.ToString("MMM"));
+        this.ViewCaption = string.Format(current.Get("$$ThreeMonthViewCaption"), view.MainDFrom.ToString("MMM"), view.MainDTo.ToString("MMM"));
       if (pViewType == BudgetViewType.vtMegtakaritas)
         Current.ViewCaption = current.Get("$$Savings");
       if (pViewType == BudgetViewType.vtMikorVettuk)
@@ -368,7 +368,7 @@ namespace BudgetAtHome
         this.barBIUndo.Enabled = true;
         // The undo button carries the Id of the first operation in the list. An empty list
         // disables undo.
-        this.barBIUndo.Tag = (object) Convert.ToInt32(DbCache.Current.operationList[0].Id);
+        this.barBIUndo.Tag = Convert.ToInt32(DbCache.Current.operationList[0].Id);
       }
     }
 
@@ -390,8 +390,8 @@ namespace BudgetAtHome
       if (personById == null)
         return;
       // The title falls back to the product name alone when the user id matches no person.
-      this.Text = string.Format("{0} : {1}", (object) Application.ProductName, (object) personById.Nev);
-      this.barBILogin.Caption = string.Format(BudgetAtHome.Classes.Localization.Current.Get("$$Loggedin"), (object) personById.Nev);
+      this.Text = string.Format("{0} : {1}", Application.ProductName, personById.Nev);
+      this.barBILogin.Caption = string.Format(BudgetAtHome.Classes.Localization.Current.Get("$$Loggedin"), personById.Nev);
     }
 
     public void ShowWaitForm()
@@ -440,7 +440,7 @@ namespace BudgetAtHome
         return;
       BarButtonItem barButtonItem1 = new BarButtonItem(this.ribbonControlMain.Manager, BudgetAtHome.Classes.Localization.Current.Get("$$ShowAll"));
       // Tag -1 marks the show-all button; IsSzemelyChecked compares Tags with person ids.
-      barButtonItem1.Tag = (object) -1;
+      barButtonItem1.Tag = -1;
       barButtonItem1.LargeGlyph = (Image) Resources.to_do_list_cheked_all;
       barButtonItem1.Down = false;
       barButtonItem1.ButtonStyle = BarButtonStyle.Check;
@@ -454,7 +454,7 @@ namespace BudgetAtHome
       // Before FirstInit creates the list, no person counts as checked.
       if (this.buttonItemList == null)
         return false;
-      return this.buttonItemList.Any<BarButtonItem>((Func<BarButtonItem, bool>) (b => b.Down && Convert.ToInt32(b.Tag) == pSzemelyId));
+      return this.buttonItemList.Any(b => b.Down && Convert.ToInt32(b.Tag) == pSzemelyId);
     }
 
     public void FillGalleryGroup(ResourceManager pRm, DevExpress.XtraBars.Ribbon.GalleryItemGroup pGIG, string pSearchText)
@@ -469,7 +469,7 @@ namespace BudgetAtHome
           // An empty search lists every row. Otherwise the name match is a case-insensitive
           // substring test.
           if (pSearchText == string.Empty || pSearchText != string.Empty && str.ToUpper().Contains(pSearchText.ToUpper()))
-            pGIG.Items.Add(new DevExpress.XtraBars.Ribbon.GalleryItem((Image) pRm.GetObject(row["KI_RESOURCENAME"]?.ToString() + "_big"), (Image) null, str, string.Empty, -1, -1, (object) ValueFunctions.GetValueInt(row, "KI_ID"), string.Empty, true, false));
+            pGIG.Items.Add(new DevExpress.XtraBars.Ribbon.GalleryItem((Image) pRm.GetObject(row["KI_RESOURCENAME"]?.ToString() + "_big"), (Image) null, str, string.Empty, -1, -1, ValueFunctions.GetValueInt(row, "KI_ID"), string.Empty, true, false));
         }
       }
     }
@@ -479,12 +479,12 @@ namespace BudgetAtHome
       pGIG.Items.Clear();
       // Each item's value is its index in cCategoryResources, not a database id.
       for (int index = 0; index < Const.cCategoryResources.Length; ++index)
-        pGIG.Items.Add(new DevExpress.XtraBars.Ribbon.GalleryItem((Image) pRm.GetObject(Const.cCategoryResources[index] + "_big"), (Image) null, string.Empty, string.Empty, -1, -1, (object) index, string.Empty, true, false));
+        pGIG.Items.Add(new DevExpress.XtraBars.Ribbon.GalleryItem((Image) pRm.GetObject(Const.cCategoryResources[index] + "_big"), (Image) null, string.Empty, string.Empty, -1, -1, index, string.Empty, true, false));
     }
 
     public void InitSzemelyLookup(LookUpEdit pEdit)
     {
-      pEdit.Properties.DataSource = (object) DbCache.Current.bszlaList;
+      pEdit.Properties.DataSource = DbCache.Current.bszlaList;
       pEdit.Properties.DisplayMember = "OsszefuzottNev";
       pEdit.Properties.ValueMember = "Id";
       // Enough rows to show every entry without scrolling.
@@ -492,7 +492,7 @@ namespace BudgetAtHome
       // A single entry is preselected and made read-only.
       if (DbCache.Current.bszlaList.Count != 1)
         return;
-      pEdit.EditValue = (object) DbCache.Current.bszlaList[0].Id;
+      pEdit.EditValue = DbCache.Current.bszlaList[0].Id;
       pEdit.Properties.ReadOnly = true;
       pEdit.BackColor = Color.Gainsboro;
     }
@@ -502,9 +502,9 @@ namespace BudgetAtHome
       Settings settings = DataModule.Current.Settings;
       // The saved choice is restored only when there is a real choice and the id is still in the
       // list.
-      if (DbCache.Current.bszlaList.Count <= 1 || settings.UtolsoKivalasztottSzemely <= 0 || !DbCache.Current.bszlaList.Exists((Predicate<BSzla>) (b => b.Id == settings.UtolsoKivalasztottSzemely)))
+      if (DbCache.Current.bszlaList.Count <= 1 || settings.UtolsoKivalasztottSzemely <= 0 || !DbCache.Current.bszlaList.Exists(b => b.Id == settings.UtolsoKivalasztottSzemely))
         return;
-      pEdit.EditValue = (object) settings.UtolsoKivalasztottSzemely;
+      pEdit.EditValue = settings.UtolsoKivalasztottSzemely;
     }
 
     public void UpdateUtolsoKivalasztottSzemely(LookUpEdit pEdit)
