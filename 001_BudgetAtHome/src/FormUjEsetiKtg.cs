@@ -164,7 +164,7 @@ namespace BudgetAtHome
         /// </summary>
         private void ControlRefresh()
         {
-            if (formmode == 3)  //esetikoltseg
+            if (formmode == (int)KtgFoTipusok.EsetiKtg)
             {
                 Text = Localization.Current.Get("$$NewOccasionalCost");
                 lUjKtgCaption.Text = Text;
@@ -184,7 +184,7 @@ namespace BudgetAtHome
                 cbAutomatikus3.Visible = !cbUtolag3.Checked;
                 lKiHelyett.Text = Localization.Current.Get("$$InsteadOf");
             }
-            if (formmode == 6)  //esetibevétel
+            if (formmode == (int)KtgFoTipusok.EsetiBevetel)
             {
                 Text = Localization.Current.Get("$$NewOccasionalIncome");
                 lUjKtgCaption.Text = Text;
@@ -477,7 +477,7 @@ namespace BudgetAtHome
         /// </summary>
         private void cbUtolag_CheckedChanged(object sender, EventArgs e)
         {
-            if (formmode == 3 || formmode == 6)
+            if (formmode == (int)KtgFoTipusok.EsetiKtg || formmode == (int)KtgFoTipusok.EsetiBevetel)
             {
                 cbAutomatikus.Visible = !cbUtolag.Checked;
                 if (!cbAutomatikus.Visible) cbAutomatikus.Checked = false;
@@ -486,7 +486,7 @@ namespace BudgetAtHome
 
         private void cbUtolag2_CheckedChanged(object sender, EventArgs e)
         {
-            if (formmode == 3 || formmode == 6)
+            if (formmode == (int)KtgFoTipusok.EsetiKtg || formmode == (int)KtgFoTipusok.EsetiBevetel)
             {
                 cbAutomatikus2.Visible = !cbUtolag2.Checked;
                 if (!cbAutomatikus2.Visible) cbAutomatikus2.Checked = false;

@@ -284,7 +284,7 @@ namespace BudgetAtHome
         private int GetHonapSzam()
         {
             // An open end returns 0, which Save turns into the 120-step schedule.
-            if (formmode == 3 || formmode == 6)
+            if (formmode == (int)KtgFoTipusok.EsetiKtg || formmode == (int)KtgFoTipusok.EsetiBevetel)
                 return 1;
             else if (!cbIsmeretlen.Checked)
                 return Convert.ToInt32(ceHonap.Value);
@@ -605,7 +605,7 @@ namespace BudgetAtHome
         {
             // For formmode 3 and 6 an already-fulfilled item cannot also be automatic, so hiding
             // the box also unchecks it.
-            if ((formmode == 3) || (formmode == 6))
+            if ((formmode == (int)KtgFoTipusok.EsetiKtg) || (formmode == (int)KtgFoTipusok.EsetiBevetel))
             {
                 cbAutomatikus.Visible = !cbUtolag.Checked;
 
