@@ -111,8 +111,8 @@ namespace BudgetAtHome
             if (gridViewSzemely.SelectedRowsCount > 0)
                 if (BudgetFunctions.Confirm(Localization.Current.Get("$$ConfirmDeleteUser"), 2))
                 {
-                    DataRow r02row = gridViewSzemely.GetFocusedDataRow();
-                    if (DataModule.Current.DeleteUser(ValueFunctions.GetValueLong(r02row, "SZ_ID")))
+                    DataRow row = gridViewSzemely.GetFocusedDataRow();
+                    if (DataModule.Current.DeleteUser(ValueFunctions.GetValueLong(row, "SZ_ID")))
                     {
                         DbCache.Current.szemelyList.RefreshList();
                         szemelyek.Clear();
