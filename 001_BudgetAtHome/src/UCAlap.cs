@@ -73,6 +73,21 @@ public class UCAlap : DevExpress.XtraEditors.XtraUserControl
         
     }
 
+    /// <summary>
+    /// Opens an exported file in its associated application where the machine has one; the file
+    /// stays written either way.
+    /// </summary>
+    protected static void OpenExportedFile(string pFileName)
+    {
+        try
+        {
+            System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo(pFileName) { UseShellExecute = true });
+        }
+        catch (System.ComponentModel.Win32Exception)
+        {
+        }
+    }
+
     #region UstomMethods
     /// <summary>
     /// Localization

@@ -444,13 +444,7 @@ namespace BudgetAtHome
                 if (pTag == 3)
                     this.gridOraAllas.ExportToRtf(this.sd.FileName);
                 // Kilistázzuk
-                try
-                {
-                    System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo(this.sd.FileName) { UseShellExecute = true });
-                }
-                catch (System.ComponentModel.Win32Exception)
-                {
-                }
+                OpenExportedFile(this.sd.FileName);
             }
         }
 

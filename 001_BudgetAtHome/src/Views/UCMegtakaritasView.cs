@@ -104,14 +104,7 @@ namespace BudgetAtHome.Views
                     case 2: gridMegtakaritas.ExportToPdf(sd.FileName); break;
                     case 3: gridMegtakaritas.ExportToRtf(sd.FileName); break;
                 }
-                // Opened in its associated application where the machine has one; the file stays written either way.
-                try
-                {
-                    System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo(sd.FileName) { UseShellExecute = true });
-                }
-                catch (System.ComponentModel.Win32Exception)
-                {
-                }
+                OpenExportedFile(sd.FileName);
             }
         }
 
