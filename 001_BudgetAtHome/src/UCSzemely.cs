@@ -115,10 +115,7 @@ namespace BudgetAtHome
                     if (DataModule.Current.DeleteUser(ValueFunctions.GetValueLong(row, "SZ_ID")))
                     {
                         DbCache.Current.szemelyList.RefreshList();
-                        szemelyek.Clear();
-                        foreach (Szemely szem in DbCache.Current.szemelyList)
-                            if (!szem.Torolt)
-                                szemelyek.Add(szem);
+                        InitForm(FormOpenMode.omNone);
                         // Clearing the source first makes the grid rebind to the refreshed list.
                         gridSzemely.DataSource = null;
                         gridSzemely.DataSource = szemelyek;
