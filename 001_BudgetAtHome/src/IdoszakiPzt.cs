@@ -165,10 +165,6 @@ namespace BudgetAtHome
             // expense 200 give 1300, but a final checkpoint of 1250 gives 1250. With no rows the
             // closing balance equals the opening balance.
             zaroEgyenleg = goingEgyenleg;
-            if (listCopy.Any() && listCopy[listCopy.Count - 1].Erosseg == 1)
-            {
-                zaroEgyenleg = listCopy[listCopy.Count - 1].ValosErtekIrannyal;
-            }
 
             this.labelKiIndex.DataBindings.Add("Text", listCopy, "KiMegnevezes");
             this.labelValosDatum.DataBindings.Add("Text", listCopy, "ValosDatumStr");
