@@ -364,11 +364,7 @@ namespace BudgetAtHome
                 tipusId = ucKtgTipus.TipusId;
                 bool OnlinetipusFrissitesSzukseges = ucKtgTipus.OnlinetipusFrissitesSzukseges;
 
-                if (openMode == FormOpenMode.omEditCategory)
-                {
-                    // Category-only editing writes no cost rows.
-                }
-                else if (MultiPersonEditing)
+                if (MultiPersonEditing)
                 {
                     // A hidden "already settled" box counts as unchecked. In multi-person mode
                     // each panel becomes its own row with the same category and date. For example,
@@ -404,6 +400,10 @@ namespace BudgetAtHome
         /// </summary>
         private void InsKoltseg(DateTime pDate, int pTipus, LookUpEdit edit, decimal value, bool utolag, bool automatikus)
         {
+            // Category-only editing writes no cost rows.
+            if (openMode == FormOpenMode.omEditCategory)
+                return;
+
             FbCommand command = new FbCommand(BudgetAtHomeDesktop.Common.DataModule.Sql.SQL_INSKTG, DataModule.Current.dbConn, trans);
             int bszlaId = Convert.ToInt32(edit.EditValue);
             int szemId = GetSelectedSzemelyId(bszlaId);
