@@ -51,7 +51,7 @@ namespace BudgetAtHome {
 					sqlList = this.GetVersionSQLList(pVersionNumber);
 					trans = DataModule.Current.dbConn.BeginTransaction();
 					for (i = 0; i < sqlList.Count; i++) {
-						if (sqlList[i].StartsWith("#HANDMADE")) {
+						if (!sqlList[i].StartsWith("#HANDMADE")) {
 							new FbCommand(sqlList[i], DataModule.Current.dbConn, trans).ExecuteNonQuery();
 						} else {
 							this.ExecuteHandMade(sqlList[i], trans);
