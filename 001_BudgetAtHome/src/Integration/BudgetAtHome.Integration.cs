@@ -141,8 +141,11 @@ public class MnbClient
 		}
 		finally
 		{
-			// Closed on every path, including after a caught failure.
-			if (client != null)
+			// Closed on every path, including after a caught failure; a faulted channel, which Close
+			// would throw on, is aborted.
+			if (client != null && client.State == CommunicationState.Faulted)
+				client.Abort();
+			else if (client != null)
 				client.Close();
 		}
 	}
