@@ -407,9 +407,10 @@ namespace DevExpress.XtraGrid.Views.Grid
         public GridColumn FocusedColumn => grid?.CurrentCell?.OwningColumn.Tag as GridColumn;
         public int SelectedRowsCount => grid?.SelectedRows.Count ?? 0;
 
-        public DataRow GetFocusedDataRow()
+        public DataRow GetFocusedDataRow() => GetDataRow(FocusedRowHandle);
+
+        public DataRow GetDataRow(int i)
         {
-            int i = FocusedRowHandle;
             var list = grid?.List;
             return list == null || i < 0 || i >= list.Count ? null : list[i] is DataRowView drv ? drv.Row : list[i] as DataRow;
         }
