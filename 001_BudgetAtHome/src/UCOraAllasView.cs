@@ -336,9 +336,10 @@ namespace BudgetAtHome
 			// Strips the 8-character "ORADELTA" prefix, leaving the meter id.
 			oraCode = e.Column.FieldName.Substring(8, e.Column.FieldName.Length - 8);
             // The grid gives the row of the handle, which stays right when the grid is sorted.
-            if (gridViewOraAllas.GetDataRow(e.RowHandle)["ORAPLUSMINUS" + oraCode] == System.DBNull.Value) return;
+            DataRow row = gridViewOraAllas.GetDataRow(e.RowHandle);
+            if (row["ORAPLUSMINUS" + oraCode] == System.DBNull.Value) return;
 
-            plusminus = Convert.ToInt32(gridViewOraAllas.GetDataRow(e.RowHandle)["ORAPLUSMINUS" + oraCode]);
+            plusminus = Convert.ToInt32(row["ORAPLUSMINUS" + oraCode]);
             // Falling consumption is drawn green with a down bullet, rising consumption red with
             // an up bullet. Handled stops the grid from drawing over it.
             if (plusminus < 0)
